@@ -10,18 +10,18 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public extern static uint _mainCRTStartup();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "atol", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static uint GetEnvironmentValue(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_iterator_equal", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public extern unsafe static bool AreEqualPointers(int* p0, int* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "___mb_cur_max_func", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static int GetCountOfItems();
@@ -29,143 +29,143 @@ internal partial class Module1
     /// <summary>
     /// ThisCall: p0 is the object the native member function runs on.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_good", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public extern unsafe static bool IsGoodStream(ios_base* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_rdstate", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int GetStreamState(ios_base* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_flags", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int GetStreamFlags(ios_base* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_flags_set", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int SetStreamFlags(ios_base* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_iterator_base", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* GetIteratorBase(LayoutBlock* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_ctor_chars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* AdvanceByBytes(LayoutBlock* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_ctor_copy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* CopyIterator(LayoutBlock* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void DestroyElement(LayoutBlock* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_assign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* MoveElement(LayoutBlock* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_c_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* GetElementData(LayoutBlock* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_size", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static uint GetElementSize(LayoutBlock* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_assign_range", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* FillRange(LayoutBlock* p0, LayoutBlock* p1, uint p2, uint p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_setstate", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void SetLocaleFlag(InputStream* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_rdbuf", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static TextBuffer* GetLocaleFacets(InputStream* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_flush", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static OutputStream* GetSentryBase(OutputStream* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_streambuf_sputc", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int FindCharacter(TextBuffer* p0, sbyte p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_streambuf_Lock", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ReleaseBuffer(TextBuffer* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_streambuf_Unlock", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ResetBuffer(TextBuffer* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_tie", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static OutputStream* GetStreamBuffer(InputStream* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_Osfx", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ReleaseSentry(OutputStream* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_streambuf_sputn", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int WriteChars(TextBuffer* p0, sbyte* p1, int p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_fill", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte PeekCharacter(InputStream* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* AllocateMemory(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_mkdir", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int CreateDirectory(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "exit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void TerminateProcess(int p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "getenv", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* getenv(sbyte* p0);
@@ -173,253 +173,253 @@ internal partial class Module1
     /// <summary>
     /// Releases the string that UuidToStringA allocated. Any other buffer must not be passed here.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("rpcrt4", EntryPoint = "RpcStringFreeA", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int RpcStringFreeA(byte** p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void delete(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void FreeAllocation(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("rpcrt4", EntryPoint = "UuidCreate", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int UuidCreate(_GUID* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("rpcrt4", EntryPoint = "UuidToStringA", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int UuidToStringA(_GUID* p0, byte** p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* malloc(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_is_c_termination_complete", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public extern static bool IsInitialized();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_string_copy_range", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* CopyRangeTo(LayoutBlock* p0, LayoutBlock* p1, LayoutBlock* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcr90", EntryPoint = "std_exception_assign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static exception* AssignException(exception* p0, exception* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcr90", EntryPoint = "std_exception_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void DestroyException(exception* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_id_value", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static uint GetLocaleId(locale.id* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_facet_delete", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ReleaseFacet(locale.facet* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static locale* CopyLocale(locale* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_ctor_copy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static locale* CopyLocale(locale* p0, locale* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void DestroyLocale(locale* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_Getfacet", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static locale.facet* GetFacetById(locale* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ctype_tolower", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte ConvertCharacter(CharTypeFacet* p0, sbyte p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_ctype_Getcat", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static uint RegisterFacets(locale.facet** p0, locale* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_setf", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int SetStreamPosition(ios_base* p0, int p1, int p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_width", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int GetStreamFormat(ios_base* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_stringbuf_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void DestroyStreamBuffer(StreamBuffer* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_allocator_allocate", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* AllocateElements(LayoutBlock* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_capacity", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static uint GetElementCount(LayoutBlock* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_insert_int", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static OutputStream* PutValue(OutputStream* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_insert_double", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static OutputStream* PutValue(OutputStream* p0, double p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_stringbuf_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static StreamBuffer* SeekStreamBuffer(StreamBuffer* p0, int p1, int p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_stringbuf_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* ReadStreamBuffer(StreamBuffer* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_stringbuf_str_set", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void WriteStreamBuffer(StreamBuffer* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_data", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* GetStreamPointer(LayoutBlock* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_swap", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void SwapBlocks(LayoutBlock* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_begin", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static RangeCursor* ConstructIterator(LayoutBlock* p0, RangeCursor* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_string_end", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static RangeCursor* ConstructReverseIterator(LayoutBlock* p0, RangeCursor* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("msvcr90", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strcmp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int strcmp(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "memset", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* memset(void* p0, int p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strtok", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* strtok(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_invalid_parameter_noinfo", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void _invalid_parameter_noinfo();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strncpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* strncpy(sbyte* p0, sbyte* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strlen", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static uint strlen(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void free(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strncmp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int strncmp(sbyte* p0, sbyte* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_Lockit_ctor", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void InitAtExitModule(int p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_Lockit_dtor", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void FinishAtExitModule(int p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcr90", EntryPoint = "std_exception_ctor_what", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static exception* InitException(exception* p0, sbyte** p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcr90", EntryPoint = "std_exception_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static exception* InitException(exception* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_insert_string", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static OutputStream* ConcatenateSentry(OutputStream* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcr90", EntryPoint = "std_bad_cast_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static bad_cast* ConstructBadCast(bad_cast* p0, sbyte* p1);
@@ -427,17 +427,17 @@ internal partial class Module1
     /// <summary>
     /// Copies p3 bytes into a destination of capacity p1. Overlapping ranges are allowed.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "memmove_s", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int memmove_s(void* p0, uint p1, void* p2, uint p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "memcpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* CopyMemory(void* p0, void* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "atoi", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int ParseInteger(sbyte* p0);
@@ -446,7 +446,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* _getFiberPtrId();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void _amsg_exit(int p0);
@@ -455,57 +455,42 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     public extern static void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "Sleep", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void Sleep(uint p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public extern static void ReportFailure(string p0, Exception p1);
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcm90", EntryPoint = "ReportMessage", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void ReportMessage(string p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcm90", EntryPoint = "InvokeUnhandledHandler", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void InvokeUnhandledHandler();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public extern static void ChainException(Exception p0, Exception p1);
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImplAttribute(MethodImplOptions.Unmanaged)]
-    [SuppressUnmanagedCodeSecurity]
-    public extern static void RegisterHandler(EventHandler p0);
-
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_cexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void _cexit();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "terminate", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void terminate();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_locale_facet_Decref", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static locale.facet* CloneFacet(locale.facet* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "abort", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern static void abort();
@@ -514,144 +499,144 @@ internal partial class Module1
     /// _encode_pointer and _decode_pointer form a pair. A value stored encoded must be decoded
     /// before it is used.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_encode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* _encode_pointer(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_decode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* _decode_pointer(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_encoded_null", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void* _encoded_null();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_insert_pointer", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static OutputStream* PutPointer(OutputStream* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "QueryPerformanceFrequency", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int QueryPerformanceFrequency(_LARGE_INTEGER* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "GetSystemTimeAsFileTime", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void GetSystemTimeAsFileTime(_FILETIME* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "QueryPerformanceCounter", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int QueryPerformanceCounter(_LARGE_INTEGER* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "SystemTimeToFileTime", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int SystemTimeToFileTime(_SYSTEMTIME* p0, _FILETIME* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcr90", EntryPoint = "std_exception_what", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* GetExceptionMessage(exception* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcp90", EntryPoint = "std_string_less", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public extern unsafe static bool AreElementsEqual(LayoutBlock* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ios_base_fail", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public extern unsafe static bool IsStreamGood(ios_base* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_codecvt_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void DestroyCodecvt(CodecvtFacet* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_collate_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void DestroyCollate(CollateFacet* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ostream_insert_streambuf", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static StreamWriter* StreamInsert(StreamWriter* p0, TextBuffer* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_codecvt_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static CodecvtFacet* SetCodecvtState(CodecvtFacet* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_codecvt_Init", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ConvertBytes(CodecvtFacet* p0, sbyte* p1, int p2, int p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_codecvt_Tidy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ResetCodecvt(CodecvtFacet* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_collate_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static CollateFacet* SetCollateState(CollateFacet* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_collate_Init", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void CompareStrings(CollateFacet* p0, sbyte* p1, int p2, int p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_collate_Tidy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static void ResetCollate(CollateFacet* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ctype_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static CtypeFacet* SetCtypeState(CtypeFacet* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("msvcp90", EntryPoint = "std_ctype_Init", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static LayoutBlock* ClassifyCharacter(CtypeFacet* p0, LayoutBlock* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "_stat64i32", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int _stat64i32(sbyte* p0, _stat64i32* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strcat", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* strcat(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "fclose", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int fclose(_iobuf* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcr90", EntryPoint = "mkdir", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int CreateDirectoryRaw(sbyte* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "fopen", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static _iobuf* fopen(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "remove", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int @remove(sbyte* p0);
@@ -659,17 +644,17 @@ internal partial class Module1
     /// <summary>
     /// Returns the address of the calling thread's errno.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__errno_location", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static int* _errno();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strcpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* strcpy(sbyte* p0, sbyte* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "strerror", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public extern unsafe static sbyte* strerror(int p0);
@@ -1283,7 +1268,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static LayoutBlock** UninitializedFillVector(PointerVector* a, LayoutBlock** _Ptr, uint _Count, LayoutBlock** _Val)
     {
-        UninitializedFillPointers(_Ptr, _Count, _Val, (ValueBlock*)((nint)a + 8));
+        FillScalarRange(_Ptr, _Count, _Val, (ValueBlock*)((nint)a + 8), default(_Scalar_ptr_iterator_tag), default(_Range_checked_iterator_tag));
         LayoutBlock** r = (LayoutBlock**)((nint)_Ptr + (int)(_Count * 4u));
         return r;
     }
@@ -1428,7 +1413,7 @@ internal partial class Module1
     }
     internal unsafe static void DestroyListRange(ElementVector* a, LayoutBlock* _First, LayoutBlock* _Last)
     {
-        DestroyNonscalarRange(_First, _Last, (HandleBlock*)((nint)a + 8));
+        DestroyNonscalarRange(_First, _Last, (HandleBlock*)((nint)a + 8), default(_Nonscalar_ptr_iterator_tag));
     }
     internal unsafe static void FreeListNode(HandleBlock* a, LayoutBlock* _Ptr, uint __unnamed001)
     {
@@ -1515,7 +1500,7 @@ internal partial class Module1
     }
     internal unsafe static void DestroyVectorRange(PointerVector* a, LayoutBlock** _First, LayoutBlock** _Last)
     {
-        DestroyScalarRange(_First, _Last, (ValueBlock*)((nint)a + 8));
+        DestroyScalarRange(_First, _Last, (ValueBlock*)((nint)a + 8), default(_Scalar_ptr_iterator_tag));
     }
     internal unsafe static void FreeVectorStorage(ValueBlock* a, LayoutBlock** _Ptr, uint __unnamed001)
     {
@@ -1664,7 +1649,7 @@ internal partial class Module1
     }
     internal unsafe static LayoutBlock** CopyVectorRange(PointerVector* a, LayoutBlock** _First, LayoutBlock** _Last, LayoutBlock** _Ptr)
     {
-        LayoutBlock** r = UninitializedMovePointers(_First, _Last, _Ptr, (ValueBlock*)((nint)a + 8));
+        LayoutBlock** r = MoveVectorRange(_First, _Last, _Ptr, (ValueBlock*)((nint)a + 8), default(_Undefined_move_tag), default(_Range_checked_iterator_tag));
         return r;
     }
     internal unsafe static AuxAllocator* ConstructAuxAllocator(AuxAllocator* a, ValueBlock* b)
@@ -1696,7 +1681,7 @@ internal partial class Module1
     }
     internal unsafe static void FillScalarRange(LayoutBlock** _First, uint _Count, LayoutBlock** _Val, ValueBlock* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
-        FillPointersCounted(_First, _Count, _Val);
+        FillCountedRange(_First, _Count, _Val, default(_Range_checked_iterator_tag));
     }
     internal unsafe static _Nonscalar_ptr_iterator_tag GetNonscalarIteratorTag(LayoutBlock** a, LayoutBlock** b)
     {
@@ -1812,7 +1797,7 @@ internal partial class Module1
     }
     internal unsafe static LayoutBlock** MoveVectorRange(LayoutBlock** _First, LayoutBlock** _Last, LayoutBlock** _Dest, ValueBlock* _Al, _Undefined_move_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
-        LayoutBlock** r = MovePointerRange(_First, _Last, _Dest, _Al);
+        LayoutBlock** r = MoveScalarRange(_First, _Last, _Dest, _Al, default(_Scalar_ptr_iterator_tag), default(_Range_checked_iterator_tag));
         return r;
     }
     internal unsafe static LayoutBlock** UncheckedIteratorBase(LayoutBlock*** _It, _Unchanged_checked_iterator_base_type_tag __unnamed001)
@@ -1876,7 +1861,7 @@ internal partial class Module1
     }
     internal unsafe static boost.CharRange* ConstructBhFromRange(boost.CharRange* a, LayoutBlock* r, int __unnamed001)
     {
-        InitRangeFromPointer(a, r);
+        ConstructConstRange(a, r, default(boost.iterator_range_detail.const_range_tag));
         boost.CharRange* r_9 = a;
         return r_9;
     }
@@ -1942,8 +1927,8 @@ internal partial class Module1
     }
     internal unsafe static boost.CharRange* ConstructConstRange(boost.CharRange* a, LayoutBlock* r, boost.iterator_range_detail.const_range_tag __unnamed001)
     {
-        InitRangeBegin((RangeCursor*)a, r);
-        InitRangeEnd((RangeCursor*)((nint)a + 8), r);
+        ConstructBeginIterator((RangeCursor*)a, r);
+        ConstructEndIterator((RangeCursor*)((nint)a + 8), r);
         return a;
     }
     internal unsafe static RangeCursor* ConstructDereferenceIterator(RangeCursor* a, LayoutBlock* r)
@@ -3417,7 +3402,7 @@ internal partial class Module1
     }
     internal unsafe static sbyte** UninitializedFillStrings(StringVector* a, sbyte** _Ptr, uint _Count, sbyte** _Val)
     {
-        FillStringsCounted(_Ptr, _Count, _Val, (StringAllocator*)((nint)a + 8));
+        FillStringScalarRange(_Ptr, _Count, _Val, (StringAllocator*)((nint)a + 8), default(_Scalar_ptr_iterator_tag), default(_Range_checked_iterator_tag));
         sbyte** r = (sbyte**)((nint)_Ptr + (int)(_Count * 4u));
         return r;
     }
@@ -3448,7 +3433,7 @@ internal partial class Module1
     }
     internal unsafe static void DestroyStringRange(StringVector* a, sbyte** _First, sbyte** _Last)
     {
-        DestroyStringScalarRange(_First, _Last, (StringAllocator*)((nint)a + 8));
+        DestroyStringScalarRange(_First, _Last, (StringAllocator*)((nint)a + 8), default(_Scalar_ptr_iterator_tag));
     }
     internal unsafe static void FreeStringNode(StringAllocator* a, sbyte** _Ptr, uint __unnamed001)
     {
@@ -3522,7 +3507,7 @@ internal partial class Module1
     }
     internal unsafe static sbyte** CopyStringRange(StringVector* a, sbyte** _First, sbyte** _Last, sbyte** _Ptr)
     {
-        sbyte** r = UninitializedCopyStrings(_First, _Last, _Ptr, (StringAllocator*)((nint)a + 8));
+        sbyte** r = MoveStringRange(_First, _Last, _Ptr, (StringAllocator*)((nint)a + 8), default(_Undefined_move_tag), default(_Range_checked_iterator_tag));
         return r;
     }
     internal unsafe static _Scalar_ptr_iterator_tag GetStringScalarTag(sbyte*** a, sbyte*** b)
@@ -3531,7 +3516,7 @@ internal partial class Module1
     }
     internal unsafe static void FillStringScalarRange(sbyte** _First, uint _Count, sbyte** _Val, StringAllocator* __unnamed003, _Scalar_ptr_iterator_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
-        FillStringPointersCounted(_First, _Count, _Val);
+        FillCountedStrings(_First, _Count, _Val, default(_Range_checked_iterator_tag));
     }
     internal unsafe static sbyte** UncheckedStringBase(sbyte*** _It)
     {
@@ -3560,7 +3545,7 @@ internal partial class Module1
     }
     internal unsafe static sbyte** MoveStringRange(sbyte** _First, sbyte** _Last, sbyte** _Dest, StringAllocator* _Al, _Undefined_move_tag __unnamed004, _Range_checked_iterator_tag __unnamed005)
     {
-        sbyte** r = MoveStringPointers(_First, _Last, _Dest, _Al);
+        sbyte** r = MoveStringScalarRange(_First, _Last, _Dest, _Al, default(_Scalar_ptr_iterator_tag), default(_Range_checked_iterator_tag));
         return r;
     }
     internal unsafe static sbyte** UncheckedStringBase(sbyte*** _It, _Unchanged_checked_iterator_base_type_tag __unnamed001)

@@ -18,7 +18,7 @@ fi
 sed "s|\$mono_libdir|$host/usr/lib|g" /etc/mono/config > "$host/config"
 mono32() { MONO_CONFIG="$host/config" "$host/usr/bin/mono-sgen" "$@"; }
 
-dotnet build Program.slnx -c Release -nologo -v q
+dotnet build Program.slnx -c Release -nologo -v q -clp:ErrorsOnly
 for dir in tests/bin/Release/net48 example/bin/Release/net48; do
   for src in stubs/*.c; do
     name=$(basename "$src" .c)
@@ -28,8 +28,15 @@ done
 
 case "${1:-test}" in
   test)
+    log=$(mktemp)
+    status=0
     mono32 ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net452/xunit.console.x86.exe \
-      tests/bin/Release/net48/Program.Tests.dll -noshadow ;;
+      tests/bin/Release/net48/Program.Tests.dll -noshadow -appdomains denied | tee "$log" || status=$?
+    # The runner's totals as one plain line: "N passed, N failed, N skipped".
+    sed -nE 's/.*Total: ([0-9]+), Errors: ([0-9]+), Failed: ([0-9]+), Skipped: ([0-9]+).*/\1 \2 \3 \4/p' "$log" |
+      awk '{ print "tests: " $1 - $2 - $3 - $4 " passed, " $2 + $3 " failed, " $4 " skipped" }'
+    rm -f "$log"
+    exit "$status" ;;
   example)
     shift
     mono32 example/bin/Release/net48/Example.exe "$@" ;;

@@ -74,10 +74,10 @@ internal partial class Module1
 	/// The process exit list, stored encoded like the per-domain one. A size of 0 means no list.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* atExitListBegin;
+	internal static unsafe void* atExitListBegin;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* atExitListEnd;
+	internal static unsafe void* atExitListEnd;
 
 	[FixedAddressValueType]
 	internal static uint atExitListSize;
@@ -395,18 +395,18 @@ internal partial class Module1
 		{
 			if (__exit_list_size_app_domain != 0)
 			{
-				delegate*<void>* begin = (delegate*<void>*)_decode_pointer(__onexitbegin_app_domain);
-				delegate*<void>* end = (delegate*<void>*)_decode_pointer(__onexitend_app_domain);
+				int* begin = (int*)_decode_pointer(__onexitbegin_app_domain);
+				int* end = (int*)_decode_pointer(__onexitend_app_domain);
 				uint count = (uint)((nint)end - (nint)begin >> 2);
 				if (count == __exit_list_size_app_domain)
 				{
-					begin = (delegate*<void>*)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(count * 8u)).ToPointer();
+					begin = (int*)Marshal.ReAllocHGlobal((IntPtr)begin, (IntPtr)(count * 8u)).ToPointer();
 					__exit_list_size_app_domain = count * 2u;
-					end = (delegate*<void>*)((nint)begin + (int)(count * 4u));
+					end = (int*)((nint)begin + (int)(count * 4u));
 				}
-				*(int*)end = (int)_encode_pointer((void*)pf);
-				__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer((void*)begin);
-				__onexitend_app_domain = (delegate*<void>*)_encode_pointer((void*)((nint)end + 4));
+				*end = (int)_encode_pointer((void*)pf);
+				__onexitbegin_app_domain = _encode_pointer((void*)begin);
+				__onexitend_app_domain = _encode_pointer((void*)((nint)end + 4));
 				r = 0;
 			}
 		}
@@ -428,25 +428,26 @@ internal partial class Module1
 		RunExitList(ref atExitListBegin, ref atExitListEnd, ref atExitListSize);
 	}
 	/// <summary>
-	/// Runs the functions of an exit list, last registered first, then frees the list and marks it
-	/// gone (size 0, pointers encoded null).
+	/// Runs the functions of an exit list, last registered first, then frees the list, marks it
+	/// gone (size 0, pointers encoded null) and drops the lock object use that its set-up took.
 	/// </summary>
-	internal unsafe static void RunExitList(ref delegate*<void>* encodedBegin, ref delegate*<void>* encodedEnd, ref uint size)
+	internal unsafe static void RunExitList(ref void* encodedBegin, ref void* encodedEnd, ref uint size)
 	{
 		if (size != 0)
 		{
-			delegate*<void>* begin = (delegate*<void>*)_decode_pointer(encodedBegin);
-			delegate*<void>* end = (delegate*<void>*)_decode_pointer(encodedEnd);
+			int* begin = (int*)_decode_pointer(encodedBegin);
+			int* end = (int*)_decode_pointer(encodedEnd);
 			size = 0;
-			encodedBegin = (delegate*<void>*)_encoded_null();
+			encodedBegin = _encoded_null();
 			encodedEnd = encodedBegin;
 			while ((nint)end > (nint)begin)
 			{
-				end = (delegate*<void>*)((nint)end - 4);
-				delegate*<void> pf = (delegate*<void>)_decode_pointer((void*)*(int*)end);
+				end = (int*)((nint)end - 4);
+				delegate*<void> pf = (delegate*<void>)_decode_pointer((void*)*end);
 				pf();
 			}
 			Marshal.FreeHGlobal((IntPtr)begin);
+			ReleaseFiberState();
 		}
 	}
 	/// <summary>

@@ -699,10 +699,10 @@ internal partial class Module1
 	/// _decode_pointer before it is dereferenced.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+	internal static unsafe void* __onexitbegin_app_domain;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* __onexitend_app_domain;
+	internal static unsafe void* __onexitend_app_domain;
 
 	/// <summary>
 	/// GCHandle of the shared lock object, stored as a raw pointer. Null means no handle has been
@@ -2556,7 +2556,7 @@ internal partial class Module1
             System.IntPtr nativeAtExitMem = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             // The start is stored encoded and must go through _decode_pointer before use. The end
             // starts equal to the start, so the list begins empty.
-            atExitListBegin = (delegate*<void>*)_encode_pointer(nativeAtExitMem.ToPointer());
+            atExitListBegin = _encode_pointer(nativeAtExitMem.ToPointer());
             atExitListEnd = atExitListBegin;
             atExitListSize = 32;
             retval = 1;
@@ -2573,7 +2573,7 @@ internal partial class Module1
         if (InitializeFiberState())
         {
             System.IntPtr nativeAtExitMem = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(nativeAtExitMem.ToPointer());
+            __onexitbegin_app_domain = _encode_pointer(nativeAtExitMem.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32;
         }

@@ -428,8 +428,9 @@ internal partial class Module1
 		RunExitList(ref atExitListBegin, ref atExitListEnd, ref atExitListSize);
 	}
 	/// <summary>
-	/// Runs the functions of an exit list, last registered first, then frees the list, marks it
-	/// gone (size 0, pointers encoded null) and drops the lock object use that its set-up took.
+	/// Runs the functions of an exit list, last registered first. The list is marked gone (size 0,
+	/// pointers encoded null) first; it is freed, and the lock object use that its set-up took is
+	/// dropped, even when a function throws.
 	/// </summary>
 	internal unsafe static void RunExitList(ref void* encodedBegin, ref void* encodedEnd, ref uint size)
 	{
@@ -440,14 +441,20 @@ internal partial class Module1
 			size = 0;
 			encodedBegin = _encoded_null();
 			encodedEnd = encodedBegin;
-			while ((nint)end > (nint)begin)
+			try
 			{
-				end = (int*)((nint)end - 4);
-				delegate*<void> pf = (delegate*<void>)_decode_pointer((void*)*end);
-				pf();
+				while ((nint)end > (nint)begin)
+				{
+					end = (int*)((nint)end - 4);
+					delegate*<void> pf = (delegate*<void>)_decode_pointer((void*)*end);
+					pf();
+				}
 			}
-			Marshal.FreeHGlobal((IntPtr)begin);
-			ReleaseFiberState();
+			finally
+			{
+				Marshal.FreeHGlobal((IntPtr)begin);
+				ReleaseFiberState();
+			}
 		}
 	}
 	/// <summary>

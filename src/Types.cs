@@ -85,7 +85,7 @@ internal struct CollateFacet { }
 [StructLayout(LayoutKind.Sequential, Size = 48)] internal struct _stat64i32 { }
 [StructLayout(LayoutKind.Sequential, Size = 48)] internal struct stat { }
 
-internal enum __enative_startup_state { __uninitialized, __initializing, __initialized }
+internal enum __enative_startup_state { __uninitialized, __initialized }
 
 namespace std
 {
@@ -139,6 +139,6 @@ namespace CrtImplementationDetails
     internal class ThisModule { }
     internal class Progress
     {
-        internal enum State { Uninitialized, Started, Completed }
+        internal enum State { Uninitialized }
     }
 }

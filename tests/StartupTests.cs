@@ -19,6 +19,7 @@ public unsafe class StartupTests
     [Fact]
     public void LoadAndUnload()
     {
+        Assert.Equal(4, IntPtr.Size);
         Unload();
         LanguageSupport* h = NewHandle();
         int users = Module1.initRefCount;

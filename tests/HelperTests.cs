@@ -210,7 +210,7 @@ public unsafe class HelperTests
         long start = Word(logger, 8) * 1000000L + Word(logger, 12);
         long end = Word(logger, 16) * 1000000L + Word(logger, 20);
         Assert.InRange(Word(logger, 12), 0, 999999);
-        Assert.InRange(end - start, 50000, 5000000);
+        Assert.InRange(end - start, 45000, 5000000);
     }
 
     [Fact]

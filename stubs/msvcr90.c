@@ -63,14 +63,9 @@ int memmove_s(void *dest, size_t dest_size, const void *src, size_t count)
 {
     if (count == 0)
         return 0;
-    if (dest == NULL || src == NULL) {
+    if (dest == NULL || src == NULL || dest_size < count) {
         _invalid_parameter_noinfo();
-        return EINVAL;
-    }
-    if (dest_size < count) {
-        memset(dest, 0, dest_size);
-        _invalid_parameter_noinfo();
-        return ERANGE;
+        return dest_size < count ? ERANGE : EINVAL;
     }
     memmove(dest, src, count);
     return 0;

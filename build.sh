@@ -19,11 +19,10 @@ sed "s|\$mono_libdir|$host/usr/lib|g" /etc/mono/config > "$host/config"
 mono32() { MONO_CONFIG="$host/config" "$host/usr/bin/mono-sgen" "$@"; }
 
 dotnet build Program.slnx -c Release -nologo -v q -clp:ErrorsOnly
-for dir in tests/bin/Release/net48 example/bin/Release/net48; do
-  for src in stubs/*.c; do
-    name=$(basename "$src" .c)
-    gcc -m32 -shared -fPIC -O2 -Wall -o "$dir/lib$name.so" "$src"
-  done
+for src in stubs/*.c; do
+  lib=lib$(basename "$src" .c).so
+  gcc -m32 -shared -fPIC -O2 -Wall -o "tests/bin/Release/net48/$lib" "$src"
+  cp "tests/bin/Release/net48/$lib" example/bin/Release/net48/
 done
 
 case "${1:-test}" in

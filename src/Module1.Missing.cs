@@ -96,7 +96,6 @@ internal partial class Module1
     {
         _LARGE_INTEGER frequency;
         _LARGE_INTEGER counter;
-        long r;
         if (QueryPerformanceFrequency(&frequency) != 0 && *(long*)&frequency != 0)
         {
             QueryPerformanceCounter(&counter);
@@ -114,7 +113,7 @@ internal partial class Module1
             *(short*)((nint)(&start) + 6) = 1;
             GetSystemTimeAsFileTime(&now);
             SystemTimeToFileTime(&start, &epoch);
-            r = (*(long*)&now - *(long*)&epoch) / 10;
+            long r = (*(long*)&now - *(long*)&epoch) / 10;
             *(int*)tv = (int)(r / 1000000);
             *(int*)((nint)tv + 4) = (int)(r % 1000000);
         }

@@ -365,8 +365,10 @@ internal partial class Module1
         }
         if (!isDllInitialized)
         {
+            SetHandleTarget((ManagedHandle*)a, "The C++ module failed to load during process initialization.\n");
             isDllInitialized = _initatexit_m() != 0;
         }
+        SetHandleTarget((ManagedHandle*)a, "The C++ module failed to load during appdomain initialization.\n");
         _initatexit_app_domain();
         dllMainReason = 1;
         FailUnloadRegistration(a);

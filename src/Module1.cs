@@ -1005,14 +1005,14 @@ internal partial class Module1
         return r;
     }
     /// <summary>
-    /// Compares one byte fewer than the stored length: a stored length of 5 compares at most 4
+    /// Compares the stored length, as StringEquals does: a stored length of 5 compares at most 5
     /// bytes. strncmp also stops early at a terminator in either text.
     /// </summary>
     internal unsafe static int CompareToChars(cynoto.@string* a, sbyte* s2)
     {
         int r;
         sbyte* r_3 = GetStringDataB((cynoto.stringHolder*)*(int*)((nint)a + 4));
-        r = *(int*)((nint)a + 8) - 1;
+        r = *(int*)((nint)a + 8);
         r = strncmp(r_3, s2, (uint)r);
         return r;
     }

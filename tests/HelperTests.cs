@@ -57,6 +57,7 @@ public unsafe class HelperTests
         Assert.False(Module1.StringNotEquals(a, b));
         Assert.Equal(0, Module1.CompareToChars(b, Text("hello")));
         Assert.True(Module1.CompareToChars(b, Text("hellz")) < 0);
+        Assert.NotEqual(0, Module1.CompareToChars(b, Text("hello world")));
 
         *(int*)((byte*)c + 4) = (int)borrowed;
         *(int*)((byte*)c + 8) = 6;

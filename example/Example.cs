@@ -16,7 +16,7 @@ internal static unsafe class Example
 
         sbyte* text = (sbyte*)Marshal.StringToHGlobalAnsi(args[0]);
         sbyte* suffix = (sbyte*)Marshal.StringToHGlobalAnsi(args[1]);
-        sbyte* trimmed = Module1.TrimSpaces(text, args[0].Length);
+        sbyte* trimmed = Module1.TrimSpaces(text, (int)Module1.strlen(text));
         Console.WriteLine("trimmed: [" + new string(trimmed) + "]");
         Console.WriteLine("starts with [" + args[1] + "]: " + Module1.startsWith(trimmed, suffix));
         Console.WriteLine("ends with [" + args[1] + "]: " + Module1.endsWith(trimmed, suffix));

@@ -1234,7 +1234,7 @@ internal partial class Module1
     /// All three pointers are reset before anything else. A capacity of 0 therefore leaves an empty
     /// vector and returns false. A capacity above the maximum throws before allocating, with the
     /// pointers still zero. On success the start is at offset 12, the used end at 16 (equal to the
-    /// start), and the storage end at 16 + capacity × 4 bytes past the start.
+    /// start), and the storage end at 20, capacity × 4 bytes past the start.
     /// </summary>
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool ReserveVector(PointerVector* a, uint _Capacity)

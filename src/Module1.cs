@@ -1206,7 +1206,7 @@ internal partial class Module1
     {
         DestroyDequeCursor((DequeCursor*)a);
     }
-    internal unsafe static uint GetVectorSize(PointerVector* a)
+    internal unsafe static uint GetVectorCapacity(PointerVector* a)
     {
         int r;
         if (*(int*)((nint)a + 12) == 0)
@@ -1219,13 +1219,13 @@ internal partial class Module1
         }
         return (uint)r;
     }
-    internal unsafe static VectorIterator* GetVectorBegin(PointerVector* a, VectorIterator* b)
+    internal unsafe static VectorIterator* GetVectorEnd(PointerVector* a, VectorIterator* b)
     {
         ConstructVectorIterator(b, (LayoutBlock**)*(int*)((nint)a + 16), (_Container_base_aux*)a);
         VectorIterator* r = b;
         return r;
     }
-    internal unsafe static uint GetVectorCapacity(PointerVector* a)
+    internal unsafe static uint GetVectorSize(PointerVector* a)
     {
         uint r = (uint)(*(int*)((nint)a + 16) - *(int*)((nint)a + 12) >> 2);
         return r;
@@ -1281,7 +1281,7 @@ internal partial class Module1
     {
         return a;
     }
-    internal unsafe static uint GetListSize(ElementVector* a)
+    internal unsafe static uint GetListCapacity(ElementVector* a)
     {
         int r;
         if (*(int*)((nint)a + 12) == 0)
@@ -1312,7 +1312,7 @@ internal partial class Module1
         ListCursor* r = b;
         return r;
     }
-    internal unsafe static uint GetListMaxSize(ElementVector* a)
+    internal unsafe static uint GetListSize(ElementVector* a)
     {
         uint r = (uint)((*(int*)((nint)a + 16) - *(int*)((nint)a + 12)) / 28);
         return r;
@@ -1333,7 +1333,7 @@ internal partial class Module1
         }
         else
         {
-            if (GetListAllocMaxSize(a) < _Capacity)
+            if (GetListMaxSize(a) < _Capacity)
             {
                 ThrowListLengthError();
             }
@@ -1380,7 +1380,7 @@ internal partial class Module1
     {
         return a;
     }
-    internal unsafe static VectorIterator* GetVectorEnd(PointerVector* a, VectorIterator* b)
+    internal unsafe static VectorIterator* GetVectorBegin(PointerVector* a, VectorIterator* b)
     {
         ConstructVectorIterator(b, (LayoutBlock**)*(int*)((nint)a + 12), (_Container_base_aux*)a);
         VectorIterator* r = b;
@@ -1406,7 +1406,7 @@ internal partial class Module1
         ListEndCursor* r = b;
         return r;
     }
-    internal unsafe static uint GetListAllocMaxSize(ElementVector* a)
+    internal unsafe static uint GetListMaxSize(ElementVector* a)
     {
         uint r = GetHandleBlockMaxSize((HandleBlock*)((nint)a + 8));
         return r;
@@ -2760,7 +2760,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static LayoutBlock* GetListElementAt(ElementVector* a, uint _Pos)
     {
-        if (_Pos >= GetListMaxSize(a))
+        if (_Pos >= GetListSize(a))
         {
             _invalid_parameter_noinfo();
         }
@@ -3376,7 +3376,7 @@ internal partial class Module1
         }
         return r;
     }
-    internal unsafe static uint GetStringVectorSize(StringVector* a)
+    internal unsafe static uint GetStringVectorCapacity(StringVector* a)
     {
         int r;
         if (*(int*)((nint)a + 12) == 0)
@@ -3389,13 +3389,13 @@ internal partial class Module1
         }
         return (uint)r;
     }
-    internal unsafe static StringVectorIterator* GetStringVectorBegin(StringVector* a, StringVectorIterator* b)
+    internal unsafe static StringVectorIterator* GetStringVectorEnd(StringVector* a, StringVectorIterator* b)
     {
         ConstructStringIterator(b, (sbyte**)*(int*)((nint)a + 16), (_Container_base_aux*)a);
         StringVectorIterator* r = b;
         return r;
     }
-    internal unsafe static uint GetStringVectorCapacity(StringVector* a)
+    internal unsafe static uint GetStringVectorSize(StringVector* a)
     {
         uint r = (uint)(*(int*)((nint)a + 16) - *(int*)((nint)a + 12) >> 2);
         return r;
@@ -3406,7 +3406,7 @@ internal partial class Module1
         sbyte** r = (sbyte**)((nint)_Ptr + (int)(_Count * 4u));
         return r;
     }
-    internal unsafe static StringVectorIterator* GetStringVectorEnd(StringVector* a, StringVectorIterator* b)
+    internal unsafe static StringVectorIterator* GetStringVectorBegin(StringVector* a, StringVectorIterator* b)
     {
         ConstructStringIterator(b, (sbyte**)*(int*)((nint)a + 12), (_Container_base_aux*)a);
         StringVectorIterator* r = b;

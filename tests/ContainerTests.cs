@@ -16,14 +16,13 @@ public unsafe class ContainerTests
         Assert.Equal(first + 20, Word(v, 20));
         LayoutBlock* seven = P(7);
         *(int*)((byte*)v + 16) = (int)Module1.UninitializedFillVector(v, (LayoutBlock**)first, 3, &seven);
-        Assert.Equal(5u, Module1.GetVectorSize(v));
-        Assert.Equal(3u, Module1.GetVectorCapacity(v));
+        Assert.Equal(5u, Module1.GetVectorCapacity(v));
+        Assert.Equal(3u, Module1.GetVectorSize(v));
         Assert.Equal(1073741823u, Module1.GetVectorMaxSize(v));
 
-        // GetVectorEnd is bound at the start (offset 12), GetVectorBegin at the used end (16).
         VectorIterator atStart, atEnd;
-        Module1.GetVectorEnd(v, &atStart);
-        Module1.GetVectorBegin(v, &atEnd);
+        Module1.GetVectorBegin(v, &atStart);
+        Module1.GetVectorEnd(v, &atEnd);
         Assert.Equal(3, Module1.GetVectorIteratorDistance((VectorCursor*)&atEnd, (VectorCursor*)&atStart));
         Module1.OffsetVectorIterator(&atStart, 2);
         Assert.Equal(first + 8, Word(&atStart, 4));
@@ -53,7 +52,7 @@ public unsafe class ContainerTests
     {
         var v = Container<PointerVector>(24);
         Assert.False(Module1.ReserveVector(v, 0));
-        Assert.Equal(0u, Module1.GetVectorSize(v));
+        Assert.Equal(0u, Module1.GetVectorCapacity(v));
         var error = Assert.Throws<SEHException>(() => Module1.ReserveVector(v, 1073741824));
         Assert.Equal("vector<T> too long", error.Message);
         Assert.Equal(0, Word(v, 12));
@@ -61,7 +60,7 @@ public unsafe class ContainerTests
         var list = Container<ElementVector>(24);
         Assert.True(Module1.ReserveList(list, 3));
         Assert.Equal(84, Word(list, 20) - Word(list, 12));
-        Assert.Equal(153391689u, Module1.GetListAllocMaxSize(list));
+        Assert.Equal(153391689u, Module1.GetListMaxSize(list));
         Assert.Throws<SEHException>(() => Module1.ReserveList(list, 153391690));
         Assert.Equal(0, Word(list, 12));
 
@@ -77,9 +76,9 @@ public unsafe class ContainerTests
         LayoutBlock* first = (LayoutBlock*)Word(v, 12);
         LayoutBlock* x = String("x");
         *(int*)((byte*)v + 16) = (int)Module1.UninitializedFillList(v, first, 2, x);
-        Assert.Equal(4u, Module1.GetListSize(v));
-        Assert.Equal(2u, Module1.GetListMaxSize(v));
-        Assert.Equal(4294967295u / 28, Module1.GetListAllocMaxSize(v));
+        Assert.Equal(4u, Module1.GetListCapacity(v));
+        Assert.Equal(2u, Module1.GetListSize(v));
+        Assert.Equal(4294967295u / 28, Module1.GetListMaxSize(v));
         Assert.Equal("x", Read(Module1.GetListElementAt(v, 1)));
         Module1.MoveElement(Module1.GetListElementAt(v, 1), String("y"));
 
@@ -114,7 +113,7 @@ public unsafe class ContainerTests
         Assert.Equal(new[] { "x", "z", "y" }, new[] { Read(to), Read((LayoutBlock*)((byte*)to + 28)), Read((LayoutBlock*)((byte*)to + 56)) });
 
         Module1.ClearList(other);
-        Assert.Equal(0u, Module1.GetListSize(other));
+        Assert.Equal(0u, Module1.GetListCapacity(other));
         Module1.DestroyDeque((DequeHolder*)v);
         Assert.Equal(new[] { 0, 0, 0 }, new[] { Word(v, 0), Word(v, 12), Word(v, 16) });
     }
@@ -128,12 +127,12 @@ public unsafe class ContainerTests
         *(int*)((byte*)v + 20) = (int)(first + 4);
         sbyte* a = Text("a");
         *(int*)((byte*)v + 16) = (int)Module1.UninitializedFillStrings(v, first, 3, &a);
-        Assert.Equal(4u, Module1.GetStringVectorSize(v));
-        Assert.Equal(3u, Module1.GetStringVectorCapacity(v));
+        Assert.Equal(4u, Module1.GetStringVectorCapacity(v));
+        Assert.Equal(3u, Module1.GetStringVectorSize(v));
 
         StringVectorIterator atStart, atEnd;
-        Module1.GetStringVectorEnd(v, &atStart);
-        Module1.GetStringVectorBegin(v, &atEnd);
+        Module1.GetStringVectorBegin(v, &atStart);
+        Module1.GetStringVectorEnd(v, &atEnd);
         Assert.Equal(3, Module1.GetStringIteratorDistance((StringCursor*)&atEnd, (StringCursor*)&atStart));
         Module1.OffsetStringIterator(&atStart, 3);
         Assert.Equal(Word(&atEnd, 4), Word(&atStart, 4));

@@ -548,7 +548,7 @@ internal partial class Module1
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public extern unsafe static bool AreElementsEqual(LayoutBlock* p0, LayoutBlock* p1);
+    public extern unsafe static bool IsElementLess(LayoutBlock* p0, LayoutBlock* p1);
 
     [DllImport("msvcp90", EntryPoint = "std_ios_base_fail", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -2748,7 +2748,7 @@ internal partial class Module1
     {
         DestroyTreeContainer((TreeContainer*)a);
     }
-    internal unsafe static TreeContainer.iterator* GetTreeBegin(TreeContainer* a, TreeContainer.iterator* b)
+    internal unsafe static TreeContainer.iterator* GetTreeEnd(TreeContainer* a, TreeContainer.iterator* b)
     {
         InitTreeIterator(b, (TreeNodeOwner._Node*)*(int*)((nint)a + 24), a);
         TreeContainer.iterator* r = b;
@@ -2847,9 +2847,9 @@ internal partial class Module1
         TreeContainer.iterator* r = b;
         return r;
     }
-    internal unsafe static TreeContainer.iterator* FindTreeIterator(TreeContainer* a, TreeContainer.iterator* b, LayoutBlock* _Keyval)
+    internal unsafe static TreeContainer.iterator* GetTreeLowerBound(TreeContainer* a, TreeContainer.iterator* b, LayoutBlock* _Keyval)
     {
-        InitTreeIterator(b, FindTreeNode(a, _Keyval), a);
+        InitTreeIterator(b, GetLowerBoundNode(a, _Keyval), a);
         TreeContainer.iterator* r = b;
         return r;
     }
@@ -2874,7 +2874,7 @@ internal partial class Module1
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool CompareKeys(KeyComparer* a, LayoutBlock* _Left, LayoutBlock* _Right)
     {
-        bool r = AreElementsEqual(_Left, _Right);
+        bool r = IsElementLess(_Left, _Right);
         return r;
     }
     /// <summary>
@@ -2923,9 +2923,9 @@ internal partial class Module1
         TreeValue* r = GetConstTreeValue((TreeContainer.const_iterator*)a);
         return r;
     }
-    internal unsafe static TreeContainer.iterator* AdvanceTreeIterator(TreeContainer.iterator* a)
+    internal unsafe static TreeContainer.iterator* RetreatTreeIterator(TreeContainer.iterator* a)
     {
-        AdvanceConstTreeIterator((TreeContainer.const_iterator*)a);
+        RetreatConstTreeIterator((TreeContainer.const_iterator*)a);
         TreeContainer.iterator* r = a;
         return r;
     }
@@ -2991,7 +2991,7 @@ internal partial class Module1
     /// the head when there is no such node, so callers compare the result with the head to detect
     /// "not found".
     /// </summary>
-    internal unsafe static TreeNodeOwner._Node* FindTreeNode(TreeContainer* a, LayoutBlock* _Keyval)
+    internal unsafe static TreeNodeOwner._Node* GetLowerBoundNode(TreeContainer* a, LayoutBlock* _Keyval)
     {
         TreeNodeOwner._Node* pnode = (TreeNodeOwner._Node*)*(int*)GetTreeRoot(a);
         TreeNodeOwner._Node* r = (TreeNodeOwner._Node*)*(int*)((nint)a + 24);
@@ -3119,7 +3119,7 @@ internal partial class Module1
         TreeValue* r = GetNodeValue((TreeNodeOwner._Node*)*(int*)((nint)a + 4));
         return r;
     }
-    internal unsafe static TreeContainer.const_iterator* AdvanceConstTreeIterator(TreeContainer.const_iterator* a)
+    internal unsafe static TreeContainer.const_iterator* RetreatConstTreeIterator(TreeContainer.const_iterator* a)
     {
         DecrementConstTreeIterator(a);
         TreeContainer.const_iterator* r = a;
@@ -3183,7 +3183,7 @@ internal partial class Module1
         }
         else if (*GetNodeIsNil((TreeNodeOwner._Node*)*(int*)GetNodeLeft((TreeNodeOwner._Node*)*(int*)((nint)a + 4))) == 0)
         {
-            *(int*)((nint)a + 4) = (int)GetTreeMinimum((TreeNodeOwner._Node*)*(int*)GetNodeLeft((TreeNodeOwner._Node*)*(int*)((nint)a + 4)));
+            *(int*)((nint)a + 4) = (int)GetTreeMaximum((TreeNodeOwner._Node*)*(int*)GetNodeLeft((TreeNodeOwner._Node*)*(int*)((nint)a + 4)));
         }
         else
         {
@@ -3223,7 +3223,7 @@ internal partial class Module1
             _Rootnode = _Pnode;
         }
     }
-    internal unsafe static TreeNodeOwner._Node* GetTreeMinimum(TreeNodeOwner._Node* _Pnode)
+    internal unsafe static TreeNodeOwner._Node* GetTreeMaximum(TreeNodeOwner._Node* _Pnode)
     {
         while (*GetNodeIsNil((TreeNodeOwner._Node*)*(int*)GetNodeRight(_Pnode)) == 0)
         {
@@ -3232,7 +3232,7 @@ internal partial class Module1
         TreeNodeOwner._Node* r = _Pnode;
         return r;
     }
-    internal unsafe static TreeNodeOwner._Node* GetTreeMaximum(TreeNodeOwner._Node* _Pnode)
+    internal unsafe static TreeNodeOwner._Node* GetTreeMinimum(TreeNodeOwner._Node* _Pnode)
     {
         while (*GetNodeIsNil((TreeNodeOwner._Node*)*(int*)GetNodeLeft(_Pnode)) == 0)
         {
@@ -3249,9 +3249,9 @@ internal partial class Module1
     {
         AssignNodePointer(_Ptr, _Val);
     }
-    internal unsafe static TreeContainer.const_iterator* RetreatConstTreeIterator(TreeContainer.const_iterator* a)
+    internal unsafe static TreeContainer.const_iterator* AdvanceConstTreeIterator(TreeContainer.const_iterator* a)
     {
-        DecrementConstIteratorFast(a);
+        IncrementConstTreeIterator(a);
         TreeContainer.const_iterator* r = a;
         return r;
     }
@@ -3259,7 +3259,7 @@ internal partial class Module1
     /// Moves to the next node in key order. Past the last node it lands on the head, which is the
     /// end position; starting at the head is rejected.
     /// </summary>
-    internal unsafe static void DecrementConstIteratorFast(TreeContainer.const_iterator* a)
+    internal unsafe static void IncrementConstTreeIterator(TreeContainer.const_iterator* a)
     {
         if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
         {
@@ -3271,7 +3271,7 @@ internal partial class Module1
         }
         else if (*GetNodeIsNil((TreeNodeOwner._Node*)*(int*)GetNodeRight((TreeNodeOwner._Node*)*(int*)((nint)a + 4))) == 0)
         {
-            *(int*)((nint)a + 4) = (int)GetTreeMaximum((TreeNodeOwner._Node*)*(int*)GetNodeRight((TreeNodeOwner._Node*)*(int*)((nint)a + 4)));
+            *(int*)((nint)a + 4) = (int)GetTreeMinimum((TreeNodeOwner._Node*)*(int*)GetNodeRight((TreeNodeOwner._Node*)*(int*)((nint)a + 4)));
         }
         else
         {

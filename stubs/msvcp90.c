@@ -129,7 +129,7 @@ THISCALL string_iterator *std_string_end(string *s, string_iterator *it)
     return it;
 }
 
-/* AreElementsEqual: bool operator<(const string &, const string &) */
+/* IsElementLess: bool operator<(const string &, const string &) */
 unsigned char std_string_less(string *left, string *right)
 {
     size_t n = left->size < right->size ? left->size : right->size;

@@ -81,16 +81,16 @@ public unsafe class TreeTests
     public void LookUp()
     {
         var t = Map(out Node* b, out Node* d, out Node* f);
-        Assert.True(Module1.FindTreeNode(t, String("d")) == d);
-        Assert.True(Module1.FindTreeNode(t, String("a")) == b);
+        Assert.True(Module1.GetLowerBoundNode(t, String("d")) == d);
+        Assert.True(Module1.GetLowerBoundNode(t, String("a")) == b);
         // Between two keys: the first key not less than it.
-        Assert.True(Module1.FindTreeNode(t, String("c")) == d);
-        Assert.True(Module1.FindTreeNode(t, String("e")) == f);
+        Assert.True(Module1.GetLowerBoundNode(t, String("c")) == d);
+        Assert.True(Module1.GetLowerBoundNode(t, String("e")) == f);
         // Past the last key: the head.
-        Assert.True(Module1.FindTreeNode(t, String("g")) == Head(t));
+        Assert.True(Module1.GetLowerBoundNode(t, String("g")) == Head(t));
 
         TreeContainer.iterator it;
-        Module1.FindTreeIterator(t, &it, String("f"));
+        Module1.GetTreeLowerBound(t, &it, String("f"));
         Assert.Equal("f", Key(&it));
         Assert.Equal("F", Read((LayoutBlock*)((byte*)Module1.GetConstTreeValue((TreeContainer.const_iterator*)&it) + 28)));
         Assert.Equal("b", Read(Module1.GetNodeKey(b)));
@@ -101,14 +101,14 @@ public unsafe class TreeTests
     {
         var keys = new List<string>();
         TreeContainer.iterator it, end;
-        Module1.GetTreeBegin(t, &end);
+        Module1.GetTreeEnd(t, &end);
         if (forward) Module1.GetTreeLeftmostIterator(t, &it);
-        else { it = end; Module1.AdvanceTreeIterator(&it); }
+        else { it = end; Module1.RetreatTreeIterator(&it); }
         while (Module1.IsConstIteratorNotEqual((TreeContainer.const_iterator*)&it, (TreeContainer.const_iterator*)&end))
         {
             keys.Add(Key(&it));
-            if (forward) Module1.RetreatConstTreeIterator((TreeContainer.const_iterator*)&it);
-            else Module1.AdvanceConstTreeIterator((TreeContainer.const_iterator*)&it);
+            if (forward) Module1.AdvanceConstTreeIterator((TreeContainer.const_iterator*)&it);
+            else Module1.RetreatConstTreeIterator((TreeContainer.const_iterator*)&it);
         }
         return keys;
     }
@@ -117,12 +117,10 @@ public unsafe class TreeTests
     public void WalkBothWays()
     {
         var t = Map(out Node* b, out Node* d, out Node* f);
-        // GetTreeBegin is the head; RetreatConstTreeIterator moves on in key order, Advance back.
         Assert.Equal(new[] { "b", "d", "f" }, Walk(t, true));
         Assert.Equal(new[] { "f", "d", "b" }, Walk(t, false));
-        // GetTreeMinimum follows right links, GetTreeMaximum left ones.
-        Assert.True(Module1.GetTreeMinimum(d) == f);
-        Assert.True(Module1.GetTreeMaximum(d) == b);
+        Assert.True(Module1.GetTreeMaximum(d) == f);
+        Assert.True(Module1.GetTreeMinimum(d) == b);
         Module1.DestroyTree((MapHolder*)t);
     }
 

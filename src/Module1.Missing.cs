@@ -197,7 +197,7 @@ internal partial class Module1
         LayoutBlock* target = (LayoutBlock*)PlacementNew(28u, (void*)_Ptr);
         if (target != null)
         {
-            CopyIterator(target, _Val);
+            CopyConstructElement(target, _Val);
         }
     }
     /// <summary>
@@ -295,7 +295,7 @@ internal partial class Module1
     }
     /// <summary>
     /// use_facet of ctype&lt;char&gt;: the locale's own facet, else the one made earlier, else a new
-    /// one from RegisterFacets, which is registered for destruction at module exit.
+    /// one from CreateCtypeFacet, which is registered for destruction at module exit.
     /// </summary>
     internal unsafe static CharTypeFacet* GetCtypeFacet(locale* _Loc)
     {
@@ -314,9 +314,9 @@ internal partial class Module1
             {
                 if (save == null)
                 {
-                    RegisterFacets(&save, _Loc);
+                    CreateCtypeFacet(&save, _Loc);
                     ctypeFacetSave = save;
-                    ReleaseFacetInstance(save);
+                    RegisterFacet(save);
                 }
                 r = save;
             }
@@ -332,10 +332,10 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void DestroyFacetNodeValue(_Fac_node* a)
     {
-        locale.facet* last = CloneFacet((locale.facet*)*(int*)((nint)a + 4));
+        locale.facet* last = DecrementFacetReference((locale.facet*)*(int*)((nint)a + 4));
         if (last != null)
         {
-            ReleaseFacet(last);
+            DeleteFacet(last);
         }
     }
     /// <summary>

@@ -58,12 +58,12 @@ internal partial class Module1
     [DllImport("msvcp90", EntryPoint = "std_string_ctor_chars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static LayoutBlock* AdvanceByBytes(LayoutBlock* p0, sbyte* p1);
+    public extern unsafe static LayoutBlock* ConstructElementFromChars(LayoutBlock* p0, sbyte* p1);
 
     [DllImport("msvcp90", EntryPoint = "std_string_ctor_copy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static LayoutBlock* CopyIterator(LayoutBlock* p0, LayoutBlock* p1);
+    public extern unsafe static LayoutBlock* CopyConstructElement(LayoutBlock* p0, LayoutBlock* p1);
 
     [DllImport("msvcp90", EntryPoint = "std_string_dtor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -73,7 +73,7 @@ internal partial class Module1
     [DllImport("msvcp90", EntryPoint = "std_string_assign", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static LayoutBlock* MoveElement(LayoutBlock* p0, LayoutBlock* p1);
+    public extern unsafe static LayoutBlock* AssignElement(LayoutBlock* p0, LayoutBlock* p1);
 
     [DllImport("msvcp90", EntryPoint = "std_string_c_str", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -247,7 +247,7 @@ internal partial class Module1
     [DllImport("msvcp90", EntryPoint = "std_locale_facet_delete", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static void ReleaseFacet(locale.facet* p0);
+    public extern unsafe static void DeleteFacet(locale.facet* p0);
 
     [DllImport("msvcp90", EntryPoint = "std_locale_ctor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -277,7 +277,7 @@ internal partial class Module1
     [DllImport("msvcp90", EntryPoint = "std_ctype_Getcat", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static uint RegisterFacets(locale.facet** p0, locale* p1);
+    public extern unsafe static uint CreateCtypeFacet(locale.facet** p0, locale* p1);
 
     [DllImport("msvcp90", EntryPoint = "std_ios_base_setf", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -342,12 +342,12 @@ internal partial class Module1
     [DllImport("msvcp90", EntryPoint = "std_string_begin", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static RangeCursor* ConstructIterator(LayoutBlock* p0, RangeCursor* p1);
+    public extern unsafe static RangeCursor* GetElementBegin(LayoutBlock* p0, RangeCursor* p1);
 
     [DllImport("msvcp90", EntryPoint = "std_string_end", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static RangeCursor* ConstructReverseIterator(LayoutBlock* p0, RangeCursor* p1);
+    public extern unsafe static RangeCursor* GetElementEnd(LayoutBlock* p0, RangeCursor* p1);
 
     [DllImport("msvcr90", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -488,7 +488,7 @@ internal partial class Module1
     [DllImport("msvcp90", EntryPoint = "std_locale_facet_Decref", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public extern unsafe static locale.facet* CloneFacet(locale.facet* p0);
+    public extern unsafe static locale.facet* DecrementFacetReference(locale.facet* p0);
 
     [DllImport("msvcrt", EntryPoint = "abort", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImplAttribute(MethodImplOptions.Unmanaged)]
@@ -860,7 +860,7 @@ internal partial class Module1
     /// <summary>
     /// The facet is not released here. It joins the list that _Fac_tidy_m destroys at module exit.
     /// </summary>
-    internal unsafe static void ReleaseFacetInstance(locale.facet* a)
+    internal unsafe static void RegisterFacet(locale.facet* a)
     {
         RegisterFacetNode(a);
     }
@@ -1428,7 +1428,7 @@ internal partial class Module1
     internal unsafe static bool IsIteratorNotEqual(RangeCursor* a, RangeCursor* _Right)
     {
         int r;
-        if (!AreIteratorsEqualAp(a, _Right))
+        if (!AreRangeIteratorsEqual(a, _Right))
         {
             r = 1;
         }
@@ -1554,7 +1554,7 @@ internal partial class Module1
     /// offset 4 are compared.
     /// </summary>
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool AreIteratorsEqualAp(RangeCursor* a, RangeCursor* _Right)
+    internal unsafe static bool AreRangeIteratorsEqual(RangeCursor* a, RangeCursor* _Right)
     {
         if (*(int*)a != -4)
         {
@@ -1729,7 +1729,7 @@ internal partial class Module1
     {
         while ((nint)_First != (nint)_Last)
         {
-            MoveElement(_First, _Val);
+            AssignElement(_First, _Val);
             _First = (LayoutBlock*)((nint)_First + 28);
         }
     }
@@ -1754,7 +1754,7 @@ internal partial class Module1
     }
     internal unsafe static void DestroyListElement(HandleBlock* a, LayoutBlock* _Ptr)
     {
-        DestroyQElement(_Ptr);
+        DestroyElementInPlace(_Ptr);
     }
     internal unsafe static RangeCursor* ConstructRangeIterator(RangeCursor* a, boost.CharRange* r)
     {
@@ -1841,13 +1841,13 @@ internal partial class Module1
         LayoutBlock* r = _Dest;
         return r;
     }
-    internal unsafe static void DestroyQElement(LayoutBlock* _Ptr)
+    internal unsafe static void DestroyElementInPlace(LayoutBlock* _Ptr)
     {
         DestroyAndFree(_Ptr, 0u);
     }
     /// <summary>
-    /// Bit 0 of b also frees the element's memory after its destructor. DestroyQElement passes 0,
-    /// so only the destructor runs.
+    /// Bit 0 of b also frees the element's memory after its destructor. DestroyElementInPlace passes
+    /// 0, so only the destructor runs.
     /// </summary>
     internal unsafe static void* DestroyAndFree(LayoutBlock* a, uint b)
     {
@@ -1859,7 +1859,7 @@ internal partial class Module1
         void* r = (void*)a;
         return r;
     }
-    internal unsafe static boost.CharRange* ConstructBhFromRange(boost.CharRange* a, LayoutBlock* r, int __unnamed001)
+    internal unsafe static boost.CharRange* ConstructCharRange(boost.CharRange* a, LayoutBlock* r, int __unnamed001)
     {
         ConstructConstRange(a, r, default(boost.iterator_range_detail.const_range_tag));
         boost.CharRange* r_9 = a;
@@ -1945,13 +1945,13 @@ internal partial class Module1
     }
     internal unsafe static RangeCursor* ConstructBeginIterator(RangeCursor* a, LayoutBlock* c)
     {
-        ConstructIterator(c, a);
+        GetElementBegin(c, a);
         RangeCursor* r = a;
         return r;
     }
     internal unsafe static RangeCursor* ConstructEndIterator(RangeCursor* a, LayoutBlock* c)
     {
-        ConstructReverseIterator(c, a);
+        GetElementEnd(c, a);
         RangeCursor* r = a;
         return r;
     }

@@ -63,14 +63,14 @@ static void str_init(string *s, const char *text, size_t len)
     str_data(s)[len] = 0;
 }
 
-/* AdvanceByBytes: basic_string(const char *) */
+/* ConstructElementFromChars: basic_string(const char *) */
 THISCALL string *std_string_ctor_chars(string *s, const char *text)
 {
     str_init(s, text, strlen(text));
     return s;
 }
 
-/* CopyIterator: basic_string(const basic_string &) */
+/* CopyConstructElement: basic_string(const basic_string &) */
 THISCALL string *std_string_ctor_copy(string *s, string *other)
 {
     str_init(s, str_data(other), other->size);
@@ -87,7 +87,7 @@ THISCALL void std_string_dtor(string *s)
     s->bx.buf[0] = 0;
 }
 
-/* MoveElement: basic_string &operator=(const basic_string &) */
+/* AssignElement: basic_string &operator=(const basic_string &) */
 THISCALL string *std_string_assign(string *s, string *other)
 {
     if (s != other) {
@@ -113,7 +113,7 @@ THISCALL const char *std_string_c_str(string *s)
     return str_data(s);
 }
 
-/* ConstructIterator: const_iterator begin() const, returned through the hidden pointer. */
+/* GetElementBegin: const_iterator begin() const, returned through the hidden pointer. */
 THISCALL string_iterator *std_string_begin(string *s, string_iterator *it)
 {
     it->cont = s;
@@ -121,7 +121,7 @@ THISCALL string_iterator *std_string_begin(string *s, string_iterator *it)
     return it;
 }
 
-/* ConstructReverseIterator: const_iterator end() const */
+/* GetElementEnd: const_iterator end() const */
 THISCALL string_iterator *std_string_end(string *s, string_iterator *it)
 {
     it->cont = s;
@@ -203,7 +203,7 @@ THISCALL size_t std_locale_id_value(size_t *id)
     return *id;
 }
 
-/* RegisterFacets: static size_t ctype<char>::_Getcat(const facet **, const locale *), which
+/* CreateCtypeFacet: static size_t ctype<char>::_Getcat(const facet **, const locale *), which
    makes a ctype<char> facet with no references yet and returns its category, LC_CTYPE (2). */
 size_t std_ctype_Getcat(facet **made, locale *l)
 {
@@ -220,7 +220,8 @@ THISCALL char std_ctype_tolower(facet *f, char c)
     return c >= 'A' && c <= 'Z' ? (char)(c + ('a' - 'A')) : c;
 }
 
-/* CloneFacet: facet *_Decref(), the facet itself when its last reference went, else null. */
+/* DecrementFacetReference: facet *_Decref(), the facet itself when its last reference went, else
+   null. */
 THISCALL facet *std_locale_facet_Decref(facet *f)
 {
     facet *r;
@@ -232,7 +233,7 @@ THISCALL facet *std_locale_facet_Decref(facet *f)
     return r;
 }
 
-/* ReleaseFacet: delete of a facet, its destructor and its memory. */
+/* DeleteFacet: delete of a facet, its destructor and its memory. */
 THISCALL void std_locale_facet_delete(facet *f)
 {
     free(f);

@@ -80,7 +80,7 @@ public unsafe class ContainerTests
         Assert.Equal(2u, Module1.GetListSize(v));
         Assert.Equal(4294967295u / 28, Module1.GetListMaxSize(v));
         Assert.Equal("x", Read(Module1.GetListElementAt(v, 1)));
-        Module1.MoveElement(Module1.GetListElementAt(v, 1), String("y"));
+        Module1.AssignElement(Module1.GetListElementAt(v, 1), String("y"));
 
         ListCursor begin, end;
         ListEndCursor constBegin, constEnd;
@@ -162,13 +162,13 @@ public unsafe class ContainerTests
         Assert.Equal((int)data + 3, Word(range, 12));
 
         var other = (boost.CharRange*)Alloc(16);
-        Module1.ConstructBhFromRange(other, text, 0);
+        Module1.ConstructCharRange(other, text, 0);
         RangeCursor begin, end, otherEnd;
         Module1.ConstructRangeIterator(&begin, range);
         Module1.ConstructRangeIteratorCopy(&end, range);
         Module1.ConstructRangeIteratorCopy(&otherEnd, other);
         Assert.True(Module1.IsIteratorNotEqual(&begin, &end));
-        Assert.True(Module1.AreIteratorsEqualAp(&end, &otherEnd));
+        Assert.True(Module1.AreRangeIteratorsEqual(&end, &otherEnd));
         int count = 0;
         for (; Module1.IsIteratorNotEqual(&begin, &end); *(int*)((byte*)&begin + 4) += 1) count++;
         Assert.Equal(3, count);

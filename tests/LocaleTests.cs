@@ -69,13 +69,13 @@ public unsafe class LocaleTests
         var loc = (locale*)Alloc(4);
         Module1.CopyLocale(loc);
         locale.facet* older = null, newer = null;
-        Module1.RegisterFacets(&older, loc);
-        Module1.RegisterFacets(&newer, loc);
+        Module1.CreateCtypeFacet(&older, loc);
+        Module1.CreateCtypeFacet(&newer, loc);
         *(int*)((byte*)older + 4) = 2;
         int entries = ExitEntries();
 
-        Module1.ReleaseFacetInstance(older);
-        Module1.ReleaseFacetInstance(newer);
+        Module1.RegisterFacet(older);
+        Module1.RegisterFacet(newer);
         // Newest first, and the clean-up scheduled once for the two.
         Assert.Equal((int)newer, Word(Module1.facetListHead, 4));
         _Fac_node* next = (_Fac_node*)Word(Module1.facetListHead, 0);

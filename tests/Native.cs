@@ -31,7 +31,7 @@ internal static unsafe class Native
     {
         if (at == null) at = (LayoutBlock*)Alloc(28);
         sbyte* chars = Text(text);
-        Module1.AdvanceByBytes(at, chars);
+        Module1.ConstructElementFromChars(at, chars);
         Module1.free(chars);
         return at;
     }

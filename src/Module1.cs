@@ -858,7 +858,7 @@ internal partial class Module1
         return r != 0;
     }
     /// <summary>
-    /// The facet is not released here. It joins the list that _Fac_tidy_m destroys at module exit.
+    /// The facet joins the list that _Fac_tidy_m destroys at module exit.
     /// </summary>
     internal unsafe static void RegisterFacet(locale.facet* a)
     {
@@ -920,10 +920,10 @@ internal partial class Module1
         *(int*)a = 0;
     }
     /// <summary>
-    /// Prefers the owned buffer and falls back to the borrowed one. GetStringDataB has the opposite
-    /// order, so the two differ when both slots are set.
+    /// Prefers the owned buffer and falls back to the borrowed one. GetBorrowedOrOwnedData has the
+    /// opposite order, so the two differ when both slots are set.
     /// </summary>
-    internal unsafe static sbyte* GetStringDataA(cynoto.stringHolder* a)
+    internal unsafe static sbyte* GetOwnedOrBorrowedData(cynoto.stringHolder* a)
     {
         sbyte* r;
         if (*(int*)a != 0)
@@ -936,7 +936,7 @@ internal partial class Module1
         }
         return r;
     }
-    internal unsafe static sbyte* GetStringDataB(cynoto.stringHolder* a)
+    internal unsafe static sbyte* GetBorrowedOrOwnedData(cynoto.stringHolder* a)
     {
         sbyte* r;
         if (*(int*)((nint)a + 4) != 0)
@@ -996,7 +996,7 @@ internal partial class Module1
         sbyte* r;
         if (*(int*)((nint)a + 4) != 0)
         {
-            r = GetStringDataA((cynoto.stringHolder*)*(int*)((nint)a + 4));
+            r = GetOwnedOrBorrowedData((cynoto.stringHolder*)*(int*)((nint)a + 4));
         }
         else
         {
@@ -1011,7 +1011,7 @@ internal partial class Module1
     internal unsafe static int CompareToChars(cynoto.@string* a, sbyte* s2)
     {
         int r;
-        sbyte* r_3 = GetStringDataB((cynoto.stringHolder*)*(int*)((nint)a + 4));
+        sbyte* r_3 = GetBorrowedOrOwnedData((cynoto.stringHolder*)*(int*)((nint)a + 4));
         r = *(int*)((nint)a + 8);
         r = strncmp(r_3, s2, (uint)r);
         return r;
@@ -1024,14 +1024,14 @@ internal partial class Module1
         int r = *(int*)((nint)a + 8);
         return r;
     }
-    internal unsafe static sbyte* GetStringDataFirst(cynoto.@string* a)
+    internal unsafe static sbyte* GetStringBorrowedOrOwnedData(cynoto.@string* a)
     {
-        sbyte* r = GetStringDataB((cynoto.stringHolder*)*(int*)((nint)a + 4));
+        sbyte* r = GetBorrowedOrOwnedData((cynoto.stringHolder*)*(int*)((nint)a + 4));
         return r;
     }
-    internal unsafe static sbyte* GetStringDataSecond(cynoto.@string* a)
+    internal unsafe static sbyte* GetStringOwnedOrBorrowedData(cynoto.@string* a)
     {
-        sbyte* r = GetStringDataA((cynoto.stringHolder*)*(int*)((nint)a + 4));
+        sbyte* r = GetOwnedOrBorrowedData((cynoto.stringHolder*)*(int*)((nint)a + 4));
         return r;
     }
     /// <summary>

@@ -61,7 +61,7 @@ public unsafe class HelperTests
 
         *(int*)((byte*)c + 4) = (int)borrowed;
         *(int*)((byte*)c + 8) = 6;
-        Assert.Equal("help", new string(Module1.GetStringDataFirst(c)));
+        Assert.Equal("help", new string(Module1.GetStringBorrowedOrOwnedData(c)));
         Assert.False(Module1.StringEquals(a, c));
         Assert.True(Module1.StringNotEquals(a, c));
 
@@ -71,7 +71,7 @@ public unsafe class HelperTests
         Assert.Equal(1, Module1.GetStringReferenceCount(owned));
         Module1.FreeStringHolder(owned);
         Assert.Equal(0, Word(owned, 0));
-        Assert.Equal("help", new string(Module1.GetStringDataA(borrowed)));
+        Assert.Equal("help", new string(Module1.GetOwnedOrBorrowedData(borrowed)));
     }
 
     [Fact]
@@ -81,12 +81,12 @@ public unsafe class HelperTests
         var holder = (cynoto.stringHolder*)Alloc(12);
         Module1.InitStringHolderFromPointer(holder, Text("owned"));
         *(int*)((byte*)holder + 4) = (int)Text("borrowed");
-        Assert.Equal("owned", new string(Module1.GetStringDataA(holder)));
-        Assert.Equal("borrowed", new string(Module1.GetStringDataB(holder)));
+        Assert.Equal("owned", new string(Module1.GetOwnedOrBorrowedData(holder)));
+        Assert.Equal("borrowed", new string(Module1.GetBorrowedOrOwnedData(holder)));
         var s = (cynoto.@string*)Alloc(12);
         *(int*)((byte*)s + 4) = (int)holder;
-        Assert.Equal("borrowed", new string(Module1.GetStringDataFirst(s)));
-        Assert.Equal("owned", new string(Module1.GetStringDataSecond(s)));
+        Assert.Equal("borrowed", new string(Module1.GetStringBorrowedOrOwnedData(s)));
+        Assert.Equal("owned", new string(Module1.GetStringOwnedOrBorrowedData(s)));
 
         // A null holder is shared as null, and has no text.
         var empty = (cynoto.@string*)Alloc(12);

@@ -370,7 +370,7 @@ internal partial class Module1
         }
         SetHandleTarget((ManagedHandle*)a, "The C++ module failed to load during appdomain initialization.\n");
         _initatexit_app_domain();
-        dllMainReason = 1;
+        domainInitialized = 1;
         FailUnloadRegistration(a);
     }
     /// <summary>
@@ -393,7 +393,7 @@ internal partial class Module1
     internal unsafe static int _atexit_m_appdomain(delegate*<void> pf)
     {
         int r = -1;
-        bool entered = TryEnterFiberLock();
+        bool entered = TryEnterLock();
         try
         {
             if (__exit_list_size_app_domain != 0)
@@ -417,7 +417,7 @@ internal partial class Module1
         {
             if (entered)
             {
-                TryExitFiberLock();
+                TryExitLock();
             }
         }
         return r;
@@ -456,7 +456,7 @@ internal partial class Module1
             finally
             {
                 Marshal.FreeHGlobal((IntPtr)begin);
-                ReleaseFiberState();
+                ReleaseLock();
             }
         }
     }
@@ -467,33 +467,33 @@ internal partial class Module1
     {
         RunShutdown(null);
     }
-    internal unsafe static object GetFiberObject()
+    internal unsafe static object GetLockObject()
     {
         object r = null;
-        if (fiberHandle != null)
+        if (lockHandle != null)
         {
-            r = GCHandle.FromIntPtr(new IntPtr(fiberHandle)).Target;
+            r = GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
         }
         return r;
     }
     /// <summary>
-    /// Stores value in the handle that fiberHandle keeps, making the handle first when there is none.
+    /// Stores value in the handle that lockHandle keeps, making the handle first when there is none.
     /// </summary>
-    internal unsafe static void SetFiberValue(object value)
+    internal unsafe static void SetLockObject(object value)
     {
-        if (fiberHandle == null)
+        if (lockHandle == null)
         {
-            fiberHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+            lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
         }
         else
         {
-            GCHandle t_1 = GCHandle.FromIntPtr(new IntPtr(fiberHandle));
+            GCHandle t_1 = GCHandle.FromIntPtr(new IntPtr(lockHandle));
             t_1.Target = value;
         }
     }
-    internal static void ClearFiberValue()
+    internal static void ClearLockObject()
     {
-        SetFiberValue(null);
+        SetLockObject(null);
     }
     /// <summary>
     /// Throws the module-load exception with the message and its cause.

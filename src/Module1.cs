@@ -676,10 +676,10 @@ internal partial class Module1
 	internal static CrtImplementationDetails.Progress.State fzState;
 
 	/// <summary>
-	/// OnDomainUnload does nothing while this is 0. ResetDllMainReason puts it back to 0.
+	/// OnDomainUnload does nothing while this is 0. ResetDomainInitialized puts it back to 0.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static int dllMainReason;
+	internal static int domainInitialized;
 
 	[FixedAddressValueType]
 	internal static CrtImplementationDetails.Progress.State geState;
@@ -709,10 +709,10 @@ internal partial class Module1
 	/// made yet.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe void* fiberHandle;
+	internal static unsafe void* lockHandle;
 
 	/// <summary>
-	/// Number of InitializeFiberState calls not yet matched by ReleaseFiberState. When it reaches
+	/// Number of InitializeLock calls not yet matched by ReleaseLock. When it reaches
 	/// 0, the shared object is cleared.
 	/// </summary>
 	[FixedAddressValueType]
@@ -2148,9 +2148,9 @@ internal partial class Module1
         // uninitialized.
         return IsDllInitialized() && !isDllInitialized || IsVcclrInitialized() && !isVcclrInitialized && __native_startup_state == __enative_startup_state.__uninitialized;
     }
-    internal static void ResetDllMainReason()
+    internal static void ResetDomainInitialized()
     {
-        dllMainReason = 0;
+        domainInitialized = 0;
     }
     internal static void ResetExitGuard()
     {
@@ -2225,9 +2225,9 @@ internal partial class Module1
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     internal static void OnDomainUnload(object source, EventArgs arguments)
     {
-        // A dllMainReason of 0 skips all the work. Interlocked.Exchange lets only the first
+        // A domainInitialized of 0 skips all the work. Interlocked.Exchange lets only the first
         // notification through, even when several arrive at once.
-        if (dllMainReason != 0 && System.Threading.Interlocked.Exchange(ref exitGuard, 1) == 0)
+        if (domainInitialized != 0 && System.Threading.Interlocked.Exchange(ref exitGuard, 1) == 0)
         {
             // The count is read before the exit callbacks run. With two loaded domains, the first
             // unload brings it to 1 and skips DomainUnloadCleanup; the second brings it to 0 and
@@ -2462,95 +2462,95 @@ internal partial class Module1
         facetListHead = result;
     }
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static ValueType GetFiberValue()
+    internal unsafe static ValueType GetLockHandle()
     {
-        if (fiberHandle != null)
+        if (lockHandle != null)
         {
-            return (ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(fiberHandle));
+            return (ValueType)System.Runtime.InteropServices.GCHandle.FromIntPtr(new IntPtr(lockHandle));
         }
         return null;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool HasFiberHandle()
+    internal static bool HasLockObject()
     {
-        return GetFiberObject() != null;
+        return GetLockObject() != null;
     }
     /// <summary>
     /// Creates the shared lock object on first use and counts users. On creation the count is reset
     /// to 0, so the increment below leaves it at 1.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal unsafe static void EnsureFiberHandle()
+    internal unsafe static void EnsureLockObject()
     {
-        if (!HasFiberHandle())
+        if (!HasLockObject())
         {
             object t_0 = new object();
-            // The handle is cleared before SetFiberValue so that the new object does not inherit a
+            // The handle is cleared before SetLockObject so that the new object does not inherit a
             // handle from an earlier cycle.
-            fiberHandle = null;
-            SetFiberValue(t_0);
+            lockHandle = null;
+            SetLockObject(t_0);
             initRefCount = 0;
         }
         initRefCount = initRefCount + 1;
     }
     /// <summary>
-    /// Returns whether the monitor was actually entered. TryExitFiberLock must be called only when
+    /// Returns whether the monitor was actually entered. TryExitLock must be called only when
     /// this returned true, or Monitor.Exit throws for a lock the thread does not hold.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool TryEnterFiberLock()
+    internal static bool TryEnterLock()
     {
         bool r = false;
-        if (HasFiberHandle())
+        if (HasLockObject())
         {
-            System.Threading.Monitor.Enter(GetFiberObject());
+            System.Threading.Monitor.Enter(GetLockObject());
             r = true;
         }
         return r;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool TryExitFiberLock()
+    internal static bool TryExitLock()
     {
         bool r = false;
-        if (HasFiberHandle())
+        if (HasLockObject())
         {
-            System.Threading.Monitor.Exit(GetFiberObject());
+            System.Threading.Monitor.Exit(GetLockObject());
             r = true;
         }
         return r;
     }
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool InitializeFiberState()
+    internal static bool InitializeLock()
     {
-        EnsureFiberHandle();
-        return HasFiberHandle();
+        EnsureLockObject();
+        return HasLockObject();
     }
     /// <summary>
-    /// Each call must match one InitializeFiberState. There is no guard below zero: an extra call
+    /// Each call must match one InitializeLock. There is no guard below zero: an extra call
     /// makes the count negative, and the object is never cleared afterwards.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void ReleaseFiberState()
+    internal static void ReleaseLock()
     {
         initRefCount = initRefCount - 1;
         if (initRefCount == 0)
         {
-            ClearFiberValue();
+            ClearLockObject();
         }
     }
     /// <summary>
-    /// Sets up the process exit list. It returns 0 when the fiber state cannot be set up and 1
+    /// Sets up the process exit list. It returns 0 when the lock object cannot be set up and 1
     /// otherwise.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
         int retval = 0;
-        if (InitializeFiberState())
+        if (InitializeLock())
         {
             // 128 bytes hold 32 entries of 4 bytes each, which matches atExitListSize.
             System.IntPtr nativeAtExitMem = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
@@ -2565,12 +2565,12 @@ internal partial class Module1
     }
     /// <summary>
     /// Same setup for the per-domain exit list. Unlike _initatexit_m, it returns 1 even when the
-    /// fiber state could not be set up.
+    /// lock object could not be set up.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        if (InitializeFiberState())
+        if (InitializeLock())
         {
             System.IntPtr nativeAtExitMem = System.Runtime.InteropServices.Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = _encode_pointer(nativeAtExitMem.ToPointer());

@@ -68,6 +68,6 @@ internal static unsafe class Native
             Module1.OnDomainUnload(null, EventArgs.Empty);
             Module1.ResetExitGuard();
         }
-        Module1.ResetDllMainReason();
+        Module1.ResetDomainInitialized();
     }
 }

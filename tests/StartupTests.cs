@@ -26,12 +26,12 @@ public unsafe class StartupTests
         Module1.LoadNativeModule(h);
         Assert.Equal(users + 2, Module1.initRefCount);
         Assert.Equal(1, Module1.initializedDomainCount);
-        Assert.Equal(1, Module1.dllMainReason);
+        Assert.Equal(1, Module1.domainInitialized);
         Assert.Equal(__enative_startup_state.__initialized, Module1.__native_startup_state);
         Assert.True(Module1.isNativeStarted && Module1.isDllInitialized && Module1.isVcclrInitialized);
         Assert.Equal(32u, Module1.atExitListSize);
         Assert.Equal(32u, Module1.__exit_list_size_app_domain);
-        Assert.True(Module1.HasFiberHandle());
+        Assert.True(Module1.HasLockObject());
         Assert.Equal(UnloadMessage, Module1.GetHandleTarget((ManagedHandle*)h));
 
         ran.Clear();
@@ -47,7 +47,7 @@ public unsafe class StartupTests
         Module1.OnDomainUnload(null, EventArgs.Empty);
         Assert.Equal(0, Module1.initializedDomainCount);
         Module1.ResetExitGuard();
-        Module1.ResetDllMainReason();
+        Module1.ResetDomainInitialized();
         Module1.OnDomainUnload(null, EventArgs.Empty);
         Assert.Equal(0, Module1.initializedDomainCount);
         Module1.FreeHandle(h);
@@ -72,7 +72,7 @@ public unsafe class StartupTests
         Assert.Equal(0, Module1.initializedDomainCount);
         Assert.False(Module1.isNativeStarted || Module1.isDllInitialized);
         Module1.ResetExitGuard();
-        Module1.ResetDllMainReason();
+        Module1.ResetDomainInitialized();
     }
 
     [Fact]
@@ -98,7 +98,7 @@ public unsafe class StartupTests
         Assert.Equal(UnloadMessage, failure.Message);
         Assert.Same(cause, failure.InnerException);
         Module1.ResetExitGuard();
-        Module1.ResetDllMainReason();
+        Module1.ResetDomainInitialized();
     }
 
     [Fact]
@@ -127,24 +127,24 @@ public unsafe class StartupTests
     public void SharedLockObject()
     {
         Unload();
-        Assert.False(Module1.HasFiberHandle());
-        Assert.False(Module1.TryEnterFiberLock());
-        Assert.True(Module1.InitializeFiberState());
-        object shared = Module1.GetFiberObject();
-        Assert.True(Module1.InitializeFiberState());
-        Assert.Same(shared, Module1.GetFiberObject());
-        Assert.True(Module1.GetFiberValue() is System.Runtime.InteropServices.GCHandle);
-        Assert.True(Module1.TryEnterFiberLock());
+        Assert.False(Module1.HasLockObject());
+        Assert.False(Module1.TryEnterLock());
+        Assert.True(Module1.InitializeLock());
+        object shared = Module1.GetLockObject();
+        Assert.True(Module1.InitializeLock());
+        Assert.Same(shared, Module1.GetLockObject());
+        Assert.True(Module1.GetLockHandle() is System.Runtime.InteropServices.GCHandle);
+        Assert.True(Module1.TryEnterLock());
         Assert.True(System.Threading.Monitor.IsEntered(shared));
-        Assert.True(Module1.TryExitFiberLock());
-        Module1.ReleaseFiberState();
-        Assert.True(Module1.HasFiberHandle());
+        Assert.True(Module1.TryExitLock());
+        Module1.ReleaseLock();
+        Assert.True(Module1.HasLockObject());
         // Cleared when the count returns to zero; the next user gets a new object.
-        Module1.ReleaseFiberState();
-        Assert.False(Module1.HasFiberHandle());
-        Module1.EnsureFiberHandle();
-        Assert.NotSame(shared, Module1.GetFiberObject());
-        Module1.ReleaseFiberState();
+        Module1.ReleaseLock();
+        Assert.False(Module1.HasLockObject());
+        Module1.EnsureLockObject();
+        Assert.NotSame(shared, Module1.GetLockObject());
+        Module1.ReleaseLock();
     }
 
     [Fact]

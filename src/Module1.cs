@@ -869,7 +869,7 @@ internal partial class Module1
     /// 8 is a reference count that starts at 1. This form fills only the owned slot, which
     /// FreeStringHolder later frees.
     /// </summary>
-    internal unsafe static cynoto.stringHolder* InitStringHolderFromPointer(cynoto.stringHolder* a, sbyte* c)
+    internal unsafe static cynoto.stringHolder* InitOwnedStringHolder(cynoto.stringHolder* a, sbyte* c)
     {
         *(int*)a = (int)c;
         *(int*)((nint)a + 4) = 0;
@@ -880,7 +880,7 @@ internal partial class Module1
     /// Fills only the borrowed slot. FreeStringHolder never frees offset 4, so the caller keeps
     /// ownership of c.
     /// </summary>
-    internal unsafe static cynoto.stringHolder* InitStringHolderFromOffset(cynoto.stringHolder* a, sbyte* c)
+    internal unsafe static cynoto.stringHolder* InitBorrowedStringHolder(cynoto.stringHolder* a, sbyte* c)
     {
         *(int*)((nint)a + 4) = (int)c;
         *(int*)a = 0;
@@ -1756,15 +1756,15 @@ internal partial class Module1
     {
         DestroyElementInPlace(_Ptr);
     }
-    internal unsafe static RangeCursor* ConstructRangeIterator(RangeCursor* a, boost.CharRange* r)
+    internal unsafe static RangeCursor* ConstructRangeBeginIterator(RangeCursor* a, boost.CharRange* r)
     {
-        AssignRangeIterator(a, r);
+        AssignRangeBeginIterator(a, r);
         RangeCursor* r_8 = a;
         return r_8;
     }
-    internal unsafe static RangeCursor* ConstructRangeIteratorCopy(RangeCursor* a, boost.CharRange* r)
+    internal unsafe static RangeCursor* ConstructRangeEndIterator(RangeCursor* a, boost.CharRange* r)
     {
-        AssignRangeIteratorCopy(a, r);
+        AssignRangeEndIterator(a, r);
         RangeCursor* r_8 = a;
         return r_8;
     }
@@ -1865,13 +1865,13 @@ internal partial class Module1
         boost.CharRange* r_9 = a;
         return r_9;
     }
-    internal unsafe static RangeCursor* AssignRangeIterator(RangeCursor* a, boost.CharRange* c)
+    internal unsafe static RangeCursor* AssignRangeBeginIterator(RangeCursor* a, boost.CharRange* c)
     {
         AssignRangeBegin(c, a);
         RangeCursor* r = a;
         return r;
     }
-    internal unsafe static RangeCursor* AssignRangeIteratorCopy(RangeCursor* a, boost.CharRange* c)
+    internal unsafe static RangeCursor* AssignRangeEndIterator(RangeCursor* a, boost.CharRange* c)
     {
         AssignRangeEnd(c, a);
         RangeCursor* r = a;
@@ -1931,13 +1931,13 @@ internal partial class Module1
         ConstructEndIterator((RangeCursor*)((nint)a + 8), r);
         return a;
     }
-    internal unsafe static RangeCursor* ConstructDereferenceIterator(RangeCursor* a, LayoutBlock* r)
+    internal unsafe static RangeCursor* ConstructStringBeginIterator(RangeCursor* a, LayoutBlock* r)
     {
         ConstructBeginIterator(a, r);
         RangeCursor* r_7 = a;
         return r_7;
     }
-    internal unsafe static RangeCursor* ConstructPostIncrementIterator(RangeCursor* a, LayoutBlock* r)
+    internal unsafe static RangeCursor* ConstructStringEndIterator(RangeCursor* a, LayoutBlock* r)
     {
         ConstructEndIterator(a, r);
         RangeCursor* r_7 = a;
@@ -2092,7 +2092,7 @@ internal partial class Module1
         }
         return r != 0;
     }
-    internal unsafe static LayoutBlock* GetListFront(ListEndCursor* a)
+    internal unsafe static LayoutBlock* GetConstListValue(ListEndCursor* a)
     {
         LayoutBlock* r = GetCheckedListValue((ListCursor*)a);
         return r;

@@ -90,7 +90,7 @@ public unsafe class ContainerTests
         Module1.GetListEnd(v, &constEnd);
         Assert.Equal(2, Module1.GetListIteratorDistance(&end, &begin));
         Assert.True(Module1.IsListIteratorNotEqual(&begin, &end));
-        Assert.Equal("x", Read(Module1.GetListFront(&constBegin)));
+        Assert.Equal("x", Read(Module1.GetConstListValue(&constBegin)));
         Module1.AdvanceListIteratorCheck(&begin);
         Assert.Equal("y", Read(Module1.GetCheckedListValue(&begin)));
         Module1.OffsetListEndIterator(&constBegin, 2);
@@ -164,9 +164,9 @@ public unsafe class ContainerTests
         var other = (boost.CharRange*)Alloc(16);
         Module1.ConstructCharRange(other, text, 0);
         RangeCursor begin, end, otherEnd;
-        Module1.ConstructRangeIterator(&begin, range);
-        Module1.ConstructRangeIteratorCopy(&end, range);
-        Module1.ConstructRangeIteratorCopy(&otherEnd, other);
+        Module1.ConstructRangeBeginIterator(&begin, range);
+        Module1.ConstructRangeEndIterator(&end, range);
+        Module1.ConstructRangeEndIterator(&otherEnd, other);
         Assert.True(Module1.IsIteratorNotEqual(&begin, &end));
         Assert.True(Module1.AreRangeIteratorsEqual(&end, &otherEnd));
         int count = 0;

@@ -40,8 +40,8 @@ public unsafe class HelperTests
     {
         var owned = (cynoto.stringHolder*)Alloc(12);
         var borrowed = (cynoto.stringHolder*)Alloc(12);
-        Module1.InitStringHolderFromPointer(owned, Text("hello"));
-        Module1.InitStringHolderFromOffset(borrowed, Text("help"));
+        Module1.InitOwnedStringHolder(owned, Text("hello"));
+        Module1.InitBorrowedStringHolder(borrowed, Text("help"));
         Assert.Equal(1, Module1.GetStringReferenceCount(owned));
 
         var a = (cynoto.@string*)Alloc(12);
@@ -79,7 +79,7 @@ public unsafe class HelperTests
     {
         // With both slots set, A prefers the owned buffer and B the borrowed one.
         var holder = (cynoto.stringHolder*)Alloc(12);
-        Module1.InitStringHolderFromPointer(holder, Text("owned"));
+        Module1.InitOwnedStringHolder(holder, Text("owned"));
         *(int*)((byte*)holder + 4) = (int)Text("borrowed");
         Assert.Equal("owned", new string(Module1.GetOwnedOrBorrowedData(holder)));
         Assert.Equal("borrowed", new string(Module1.GetBorrowedOrOwnedData(holder)));
@@ -106,7 +106,7 @@ public unsafe class HelperTests
         Assert.True(Module1.DestroyStringHolder(holder, 0) == holder);
         Assert.Equal(0, Word(holder, 0));
         var heap = (cynoto.stringHolder*)Module1.malloc(12);
-        Module1.InitStringHolderFromPointer(heap, Text("x"));
+        Module1.InitOwnedStringHolder(heap, Text("x"));
         Assert.True(Module1.DestroyStringHolder(heap, 1) == heap);
     }
 

@@ -1088,8 +1088,7 @@ internal partial class Module1
         sbyte* r = (sbyte*)malloc((uint)(len + 1));
         memset((void*)r, 0, (uint)(len + 1));
         CopyMemory((void*)r, (void*)((nint)str + offset), (uint)len);
-        sbyte* r_2 = r;
-        return r_2;
+        return r;
     }
     internal unsafe static sbyte* strcpy(sbyte* str, int len)
     {
@@ -1522,8 +1521,7 @@ internal partial class Module1
         {
             r_3 = 1;
         }
-        uint r_4 = r_3;
-        return r_4;
+        return r_3;
     }
     internal unsafe static _Aux_cont* AllocateAuxStorage(AuxAllocator* a, uint _Count)
     {
@@ -1546,8 +1544,7 @@ internal partial class Module1
         {
             r_3 = 1;
         }
-        uint r_4 = r_3;
-        return r_4;
+        return r_3;
     }
     /// <summary>
     /// When the first word holds -4, the container checks are skipped and only the positions at
@@ -1759,14 +1756,12 @@ internal partial class Module1
     internal unsafe static RangeCursor* ConstructRangeBeginIterator(RangeCursor* a, boost.CharRange* r)
     {
         AssignRangeBeginIterator(a, r);
-        RangeCursor* r_8 = a;
-        return r_8;
+        return a;
     }
     internal unsafe static RangeCursor* ConstructRangeEndIterator(RangeCursor* a, boost.CharRange* r)
     {
         AssignRangeEndIterator(a, r);
-        RangeCursor* r_8 = a;
-        return r_8;
+        return a;
     }
     /// <summary>
     /// Compares only the first character of each argument, after passing both through the ctype
@@ -1818,8 +1813,7 @@ internal partial class Module1
         {
             memmove_s((void*)r, (uint)(_Count * 4), (void*)_First, (uint)(_Count * 4));
         }
-        LayoutBlock** r_5 = r;
-        return r_5;
+        return r;
     }
     internal unsafe static LayoutBlock* UncheckedElementBase(LayoutBlock** _It, _Unchanged_checked_iterator_base_type_tag __unnamed001)
     {
@@ -1862,8 +1856,7 @@ internal partial class Module1
     internal unsafe static boost.CharRange* ConstructCharRange(boost.CharRange* a, LayoutBlock* r, int __unnamed001)
     {
         ConstructConstRange(a, r, default(boost.iterator_range_detail.const_range_tag));
-        boost.CharRange* r_9 = a;
-        return r_9;
+        return a;
     }
     internal unsafe static RangeCursor* AssignRangeBeginIterator(RangeCursor* a, boost.CharRange* c)
     {
@@ -1934,14 +1927,12 @@ internal partial class Module1
     internal unsafe static RangeCursor* ConstructStringBeginIterator(RangeCursor* a, LayoutBlock* r)
     {
         ConstructBeginIterator(a, r);
-        RangeCursor* r_7 = a;
-        return r_7;
+        return a;
     }
     internal unsafe static RangeCursor* ConstructStringEndIterator(RangeCursor* a, LayoutBlock* r)
     {
         ConstructEndIterator(a, r);
-        RangeCursor* r_7 = a;
-        return r_7;
+        return a;
     }
     internal unsafe static RangeCursor* ConstructBeginIterator(RangeCursor* a, LayoutBlock* c)
     {
@@ -2810,9 +2801,9 @@ internal partial class Module1
     }
     internal unsafe static void DestroyMapInit(TreeNodeOwner* a)
     {
-        DestroyContainerBase((ContainerBase0*)a);
+        DestroyContainerBase((ContainerBase*)a);
     }
-    internal unsafe static void DestroyContainerBase(ContainerBase0* a)
+    internal unsafe static void DestroyContainerBase(ContainerBase* a)
     {
         DestroyContainerProxy((ContainerProxy*)a);
     }
@@ -3159,8 +3150,7 @@ internal partial class Module1
         {
             r_3 = 1;
         }
-        uint r_4 = r_3;
-        return r_4;
+        return r_3;
     }
     internal unsafe static TreeNodeOwner._Node* AllocateTreeNodes(NodeAllocator* a, uint _Count)
     {
@@ -3488,8 +3478,7 @@ internal partial class Module1
         {
             r_3 = 1;
         }
-        uint r_4 = r_3;
-        return r_4;
+        return r_3;
     }
     internal unsafe static StringCursor* AdvanceStringCursor(StringCursor* a, int _Off)
     {
@@ -3565,8 +3554,7 @@ internal partial class Module1
         {
             memmove_s((void*)r, (uint)(_Count * 4), (void*)_First, (uint)(_Count * 4));
         }
-        sbyte** r_5 = r;
-        return r_5;
+        return r;
     }
     internal unsafe static random_access_iterator_tag* SelectStringIteratorTag(random_access_iterator_tag* a, sbyte*** b)
     {

@@ -50,7 +50,7 @@ internal struct TreeNodeOwner
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct MapHolder { }
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct MapBase { }
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct MapLock { }
-[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct ContainerBase0 { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct ContainerBase { }
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct ContainerProxy { }
 [StructLayout(LayoutKind.Sequential, Size = 56)] internal struct TreeValue { }
 internal struct KeyComparer { }

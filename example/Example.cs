@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-// Calls a few of the module's jobs on the command line's input and prints what they return:
+// Calls a few of the module's functions on the command line's input and prints what they return:
 //   Example TEXT SUFFIX VERSION1 VERSION2 SECONDS
 internal static unsafe class Example
 {

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the C++ library msvcp90.dll: the std::string, std::locale, ctype<char> and _Lockit
- * members that the module's jobs reach, on layouts of the stand-in's own. Module1.cs declares
- * each under the decompiler's name; the one whose signature it has is given here beside it.
+ * members that the module's code reaches, on layouts of the stand-in's own. Module1.cs declares
+ * each under a name of its own; the C++ member it stands for is given here beside it.
  */
 #define _GNU_SOURCE
 #include <pthread.h>

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the C runtime's msvcr90.dll: the functions of it that the module's jobs reach and
+ * Stand-in for the C runtime's msvcr90.dll: the functions of it that the module's code reaches and
  * that glibc lacks under the same name and meaning (glibc serves the rest as msvcrt).
  */
 #include <errno.h>

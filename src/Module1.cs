@@ -799,7 +799,7 @@ internal partial class Module1
     /// Compares only the container words, not the positions at offset 4.
     /// </summary>
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool AreIteratorsEqual(_Iterator_base_aux* a, _Iterator_base_aux* _Other)
+    internal unsafe static bool HaveSameContainer(_Iterator_base_aux* a, _Iterator_base_aux* _Other)
     {
         int r;
         if (*(int*)a == *(int*)_Other)
@@ -816,7 +816,7 @@ internal partial class Module1
     /// Checks only that the iterator is bound; its position is not examined here.
     /// </summary>
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool IsIteratorDereferenceable(_Iterator_base_aux* a)
+    internal unsafe static bool IsIteratorBound(_Iterator_base_aux* a)
     {
         int r;
         if (*(int*)a != 0)
@@ -830,7 +830,7 @@ internal partial class Module1
         return r != 0;
     }
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool AreSecureIteratorsEqual(_Iterator_base_secure* a, _Iterator_base_secure* _Other)
+    internal unsafe static bool HaveSameSecureContainer(_Iterator_base_secure* a, _Iterator_base_secure* _Other)
     {
         int r;
         if (*(int*)a == *(int*)_Other)
@@ -844,7 +844,7 @@ internal partial class Module1
         return r != 0;
     }
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal unsafe static bool IsSecureIteratorValid(_Iterator_base_secure* a)
+    internal unsafe static bool IsSecureIteratorBound(_Iterator_base_secure* a)
     {
         int r;
         if (*(int*)a != 0)
@@ -1448,7 +1448,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int GetVectorIteratorDistance(VectorCursor* a, VectorCursor* _Right)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a) || !AreIteratorsEqual((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
+        if (!IsIteratorBound((_Iterator_base_aux*)a) || !HaveSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -1475,7 +1475,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int GetListIteratorDistance(ListCursor* a, ListCursor* _Right)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a) || !AreIteratorsEqual((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
+        if (!IsIteratorBound((_Iterator_base_aux*)a) || !HaveSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -1555,7 +1555,7 @@ internal partial class Module1
     {
         if (*(int*)a != -4)
         {
-            if (!IsSecureIteratorValid((_Iterator_base_secure*)a) || !AreSecureIteratorsEqual((_Iterator_base_secure*)a, (_Iterator_base_secure*)_Right))
+            if (!IsSecureIteratorBound((_Iterator_base_secure*)a) || !HaveSameSecureContainer((_Iterator_base_secure*)a, (_Iterator_base_secure*)_Right))
             {
                 _invalid_parameter_noinfo();
             }
@@ -1610,7 +1610,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static VectorCursor* AdvanceVectorIterator(VectorCursor* a, int _Off)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -1627,7 +1627,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ListCursor* AdvanceListIterator(ListCursor* a, int _Off)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -2093,7 +2093,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static LayoutBlock* GetCheckedListValue(ListCursor* a)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -2874,7 +2874,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static ListCursor* AdvanceListIteratorCheck(ListCursor* a)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -2889,7 +2889,7 @@ internal partial class Module1
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool AreListIteratorsEqual(ListCursor* a, ListCursor* _Right)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a) || !AreIteratorsEqual((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
+        if (!IsIteratorBound((_Iterator_base_aux*)a) || !HaveSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -2923,7 +2923,7 @@ internal partial class Module1
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal unsafe static bool AreConstTreeIteratorsEqual(TreeContainer.const_iterator* a, TreeContainer.const_iterator* _Right)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a) || !AreIteratorsEqual((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
+        if (!IsIteratorBound((_Iterator_base_aux*)a) || !HaveSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -3009,7 +3009,7 @@ internal partial class Module1
     /// Rotation: the right child takes _Wherenode's place, and _Wherenode becomes its left child.
     /// The child's former left subtree moves under _Wherenode on the right.
     /// </summary>
-    internal unsafe static void EraseTreeNodeLeft(TreeContainer* a, TreeNodeOwner._Node* _Wherenode)
+    internal unsafe static void RotateTreeLeft(TreeContainer* a, TreeNodeOwner._Node* _Wherenode)
     {
         TreeNodeOwner._Node* ptemp = (TreeNodeOwner._Node*)*(int*)GetNodeRight(_Wherenode);
         *(int*)GetNodeRight(_Wherenode) = *(int*)GetNodeLeft(ptemp);
@@ -3043,10 +3043,10 @@ internal partial class Module1
         return r;
     }
     /// <summary>
-    /// Mirror image of EraseTreeNodeLeft: the left child moves up, and _Wherenode becomes its right
+    /// Mirror image of RotateTreeLeft: the left child moves up, and _Wherenode becomes its right
     /// child.
     /// </summary>
-    internal unsafe static void EraseTreeNodeRight(TreeContainer* a, TreeNodeOwner._Node* _Wherenode)
+    internal unsafe static void RotateTreeRight(TreeContainer* a, TreeNodeOwner._Node* _Wherenode)
     {
         TreeNodeOwner._Node* ptemp = (TreeNodeOwner._Node*)*(int*)GetNodeLeft(_Wherenode);
         *(int*)GetNodeLeft(_Wherenode) = *(int*)GetNodeRight(ptemp);
@@ -3099,7 +3099,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static TreeValue* GetConstTreeValue(TreeContainer.const_iterator* a)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -3159,7 +3159,7 @@ internal partial class Module1
     }
     internal unsafe static void DecrementConstTreeIterator(TreeContainer.const_iterator* a)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -3208,7 +3208,7 @@ internal partial class Module1
         {
             DestroyTreeSubtree(a, (TreeNodeOwner._Node*)*(int*)GetNodeRight(_Pnode));
             _Pnode = (TreeNodeOwner._Node*)*(int*)GetNodeLeft(_Pnode);
-            FreeTreeNodeOnly((NodeAllocator*)((nint)a + 12), _Rootnode);
+            DestroyTreeNode((NodeAllocator*)((nint)a + 12), _Rootnode);
             FreeTreeNode((NodeAllocator*)((nint)a + 12), _Rootnode, 1u);
             _Rootnode = _Pnode;
         }
@@ -3231,9 +3231,9 @@ internal partial class Module1
         TreeNodeOwner._Node* r = _Pnode;
         return r;
     }
-    internal unsafe static void FreeTreeNodeOnly(NodeAllocator* a, TreeNodeOwner._Node* _Ptr)
+    internal unsafe static void DestroyTreeNode(NodeAllocator* a, TreeNodeOwner._Node* _Ptr)
     {
-        FreeTreeNodeValue(_Ptr);
+        DestroyTreeNodeInPlace(_Ptr);
     }
     internal unsafe static void AssignTreeNodePtr(NodePointerAllocator* a, TreeNodeOwner._Node** _Ptr, TreeNodeOwner._Node** _Val)
     {
@@ -3251,7 +3251,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void IncrementConstTreeIterator(TreeContainer.const_iterator* a)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }
@@ -3304,9 +3304,9 @@ internal partial class Module1
     {
         return a;
     }
-    internal unsafe static void FreeTreeNodeValue(TreeNodeOwner._Node* _Ptr)
+    internal unsafe static void DestroyTreeNodeInPlace(TreeNodeOwner._Node* _Ptr)
     {
-        FreeTreeNodeMemory(_Ptr, 0u);
+        DestroyAndFreeTreeNode(_Ptr, 0u);
     }
     /// <summary>
     /// Writes the pointer into storage that already exists. PlacementNew allocates nothing and only
@@ -3325,7 +3325,7 @@ internal partial class Module1
     {
         return a;
     }
-    internal unsafe static void* FreeTreeNodeMemory(TreeNodeOwner._Node* a, uint b)
+    internal unsafe static void* DestroyAndFreeTreeNode(TreeNodeOwner._Node* a, uint b)
     {
         DestroyTreeNodeValue(a);
         if ((b & 1) != 0)
@@ -3409,7 +3409,7 @@ internal partial class Module1
     }
     internal unsafe static int GetStringIteratorDistance(StringCursor* a, StringCursor* _Right)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a) || !AreIteratorsEqual((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
+        if (!IsIteratorBound((_Iterator_base_aux*)a) || !HaveSameContainer((_Iterator_base_aux*)a, (_Iterator_base_aux*)_Right))
         {
             _invalid_parameter_noinfo();
         }
@@ -3482,7 +3482,7 @@ internal partial class Module1
     }
     internal unsafe static StringCursor* AdvanceStringCursor(StringCursor* a, int _Off)
     {
-        if (!IsIteratorDereferenceable((_Iterator_base_aux*)a))
+        if (!IsIteratorBound((_Iterator_base_aux*)a))
         {
             _invalid_parameter_noinfo();
         }

@@ -129,17 +129,17 @@ public unsafe class TreeTests
     {
         var t = Map(out Node* b, out Node* d, out Node* f);
         // At the root: f moves up, d becomes its left child.
-        Module1.EraseTreeNodeLeft(t, d);
+        Module1.RotateTreeLeft(t, d);
         Assert.True(*Module1.GetTreeRoot(t) == f && Parent(f) == Head(t));
         Assert.True(Left(f) == d && Parent(d) == f && Right(d) == Head(t) && Left(d) == b);
         // Below the root: b moves up into d's place under f.
-        Module1.EraseTreeNodeRight(t, d);
+        Module1.RotateTreeRight(t, d);
         Assert.True(Left(f) == b && Parent(b) == f && Right(b) == d && Parent(d) == b && Left(d) == Head(t));
         Assert.Equal(new[] { "b", "d", "f" }, Walk(t, true));
         // Right at the root, then right again below it: a chain b, d, f.
-        Module1.EraseTreeNodeRight(t, f);
+        Module1.RotateTreeRight(t, f);
         Assert.True(*Module1.GetTreeRoot(t) == b && Right(b) == f && Left(f) == d);
-        Module1.EraseTreeNodeRight(t, f);
+        Module1.RotateTreeRight(t, f);
         Assert.True(Right(b) == d && Right(d) == f && Parent(f) == d && Parent(d) == b);
         Assert.Equal(new[] { "f", "d", "b" }, Walk(t, false));
         Module1.DestroyTree((MapHolder*)t);
